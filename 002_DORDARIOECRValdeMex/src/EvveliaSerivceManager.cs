@@ -9,7 +9,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using DORDARIO.ECR.CsMiscProject;
 
 namespace DORDARIO.ECR.ValdeMex
 {
@@ -69,7 +68,7 @@ namespace DORDARIO.ECR.ValdeMex
 
 		private void readSysInfo()
 		{
-			int nRet;
+			uint nRet;
 			StringBuilder sbuf = new StringBuilder(sizeBuffer);
 			string strCommonIni = FolderInfo.GetSystemIniFileName();
 

@@ -554,7 +554,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonBackToRegist.TabIndex = 6;
             this.buttonBackToRegist.Text = "登録画面に戻る";
             this.buttonBackToRegist.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            this.buttonBackToRegist.TextPos = ((DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos)(HAlign.Left | VAlign.Top));
+            this.buttonBackToRegist.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.eTextPosLeft;
             this.buttonBackToRegist.UseVisualStyleBackColor = false;
             this.buttonBackToRegist.Click += new System.EventHandler(this.buttonBackToRegist_Click);
             // 
@@ -571,7 +571,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonLogin.TabIndex = 7;
             this.buttonLogin.Text = "ログアウト";
             this.buttonLogin.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            this.buttonLogin.TextPos = ((DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos)(HAlign.Left | VAlign.Top));
+            this.buttonLogin.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.eTextPosLeft;
             this.buttonLogin.UseVisualStyleBackColor = false;
             this.buttonLogin.Click += new System.EventHandler(this.buttonLogin_Click);
             // 
@@ -587,7 +587,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonExit.Size = new System.Drawing.Size(180, 38);
             this.buttonExit.TabIndex = 8;
             this.buttonExit.Text = "終了";
-            this.buttonExit.TextPos = ((DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos)(((DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos)(HAlign.Left | VAlign.Top))));
+            this.buttonExit.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.eTextPosLeft;
             this.buttonExit.UseVisualStyleBackColor = false;
             this.buttonExit.Click += new System.EventHandler(this.buttonExit_Click);
             // 

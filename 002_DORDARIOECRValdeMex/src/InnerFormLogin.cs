@@ -67,7 +67,7 @@ namespace DORDARIO.ECR.ValdeMex {
 				// 通信できない
 				CmnClsCS.CmnClsMessageBox(Handle
 					, EvveliaResourceMgr.GetResString("WarningCantConnnect") + "\r\n" + a.Message
-					, Text, CmnClsCS.MBType.WarningOK);
+					, Text, CmnClsCS.MBType.MB_OK | CmnClsCS.MBType.MB_ICONWARNING);
 				return;
 
 			} catch (Exception a) {
@@ -109,7 +109,7 @@ namespace DORDARIO.ECR.ValdeMex {
 
 		// ｢パスワードを忘れた方(Webブラウザを表示します)｣
 		private void linkForgotPass_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            EvveliaMainFrm.VisitLink(linkPrivacyPolicy, "URI_PASSRESET");
+            EvveliaMainFrm.VisitLink(linkForgotPass, "URI_PASSRESET");
         }
 
 
@@ -208,7 +208,7 @@ protected override void Dispose(bool disposing) {
 			this.buttonExit.Size = new System.Drawing.Size(180, 38);
 			this.buttonExit.TabIndex = 0;
 			this.buttonExit.Text = "終了";
-			this.buttonExit.TextPos = CmnClsCS.EnumTextPos.EndOfLine;
+			this.buttonExit.TextPos = CmnClsCS.EnumTextPos.eTextPosRight;
 			this.buttonExit.UseVisualStyleBackColor = false;
 			this.buttonExit.Click += new System.EventHandler(this.buttonExit_Click);
 			// 
@@ -225,7 +225,7 @@ protected override void Dispose(bool disposing) {
 			this.buttonLogin.TabIndex = 16;
 			this.buttonLogin.Text = "ログイン";
 			this.buttonLogin.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-			this.buttonLogin.TextPos = CmnClsCS.EnumTextPos.EndOfLine;
+			this.buttonLogin.TextPos = CmnClsCS.EnumTextPos.eTextPosRight;
 			this.buttonLogin.UseVisualStyleBackColor = false;
 			this.buttonLogin.Click += new System.EventHandler(this.buttonLogin_Click);
 			// 
@@ -422,7 +422,7 @@ protected override void Dispose(bool disposing) {
 			this.buttonDisplayHistory.TabIndex = 17;
 			this.buttonDisplayHistory.Text = "登録履歴を表示する";
 			this.buttonDisplayHistory.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-			this.buttonDisplayHistory.TextPos = CmnClsCS.EnumTextPos.EndOfLine;
+			this.buttonDisplayHistory.TextPos = CmnClsCS.EnumTextPos.eTextPosRight;
 			this.buttonDisplayHistory.UseVisualStyleBackColor = false;
 			this.buttonDisplayHistory.Click += new System.EventHandler(this.buttonDisplayHistory_Click);
 			// 

@@ -177,7 +177,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonDisplayHistory.TabIndex = 11;
             this.buttonDisplayHistory.Text = "登録履歴を表示する";
             this.buttonDisplayHistory.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            this.buttonDisplayHistory.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.Left;
+            this.buttonDisplayHistory.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.eTextPosLeft;
             this.buttonDisplayHistory.UseVisualStyleBackColor = false;
             this.buttonDisplayHistory.Click += new System.EventHandler(this.buttonHistory_Click);
             // 
@@ -194,7 +194,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonLogin.TabIndex = 12;
             this.buttonLogin.Text = "ログアウト";
             this.buttonLogin.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            this.buttonLogin.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.Left;
+            this.buttonLogin.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.eTextPosLeft;
             this.buttonLogin.UseVisualStyleBackColor = false;
             this.buttonLogin.Click += new System.EventHandler(this.buttonLogin_Click);
             // 
@@ -210,7 +210,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonExit.Size = new System.Drawing.Size(180, 38);
             this.buttonExit.TabIndex = 13;
             this.buttonExit.Text = "終了";
-            this.buttonExit.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.Left;
+            this.buttonExit.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.eTextPosLeft;
             this.buttonExit.UseVisualStyleBackColor = false;
             this.buttonExit.Click += new System.EventHandler(this.buttonExit_Click);
             // 
@@ -227,7 +227,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonRegist.TabIndex = 10;
             this.buttonRegist.Text = "登録";
             this.buttonRegist.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            this.buttonRegist.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.Left;
+            this.buttonRegist.TextPos = DORDARIO.ECR.CsECRCV16.CsInterlop.CmnClsCS.EnumTextPos.eTextPosLeft;
             this.buttonRegist.UseVisualStyleBackColor = false;
             this.buttonRegist.Click += new System.EventHandler(this.buttonRegist_Click);
             // 

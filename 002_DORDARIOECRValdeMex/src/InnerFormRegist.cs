@@ -4,7 +4,6 @@ using System.Web;
 using System.Windows.Forms;
 using System.IO;
 using DORDARIO.ECR.CsECRCV16.CsInterlop;
-using DORDARIO.ECR.CsECRCV16.Dbf;
 using System.Data.Common;
 using Microsoft.VisualBasic;
 using System.Text;

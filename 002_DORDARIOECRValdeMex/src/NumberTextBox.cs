@@ -204,4 +204,15 @@ namespace DORDARIO.ECR.ValdeMex
             }
         }
     }
+
+    /// <summary>
+    /// 入力を許す数字のタイプ
+    /// </summary>
+    public enum NumberTextBoxType
+    {
+        SignedDecimal,
+        SignedInteger,
+        UnsignedDecimal,
+        UnsignedInteger
+    }
 }
