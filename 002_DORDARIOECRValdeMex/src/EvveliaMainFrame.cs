@@ -161,11 +161,10 @@ namespace DORDARIO.ECR.ValdeMex
             // AppUserModelIDが設定出来るのはWin7以上になります。
             // Windowsのメジャーバージョンを取得
             OperatingSystem osInfo = System.Environment.OSVersion;
-            // The ID is applied only when the NT version passes separate major and minor checks:
-            // 6.1 passes, 6.0 fails because its minor is 0.
+            // The ID is applied only when the NT version is 6.1 or later: 6.1 and 10.0 pass,
+            // 6.0 fails.
             if (osInfo.Platform == PlatformID.Win32NT
-                && (6 <= osInfo.Version.Major)
-                && (1 <= osInfo.Version.Minor))
+                && (new Version(6, 1) <= osInfo.Version))
             {
                 // The assembly's product name serves as the process's application user model ID,
                 // which Windows uses to group the taskbar button.
@@ -181,7 +180,7 @@ namespace DORDARIO.ECR.ValdeMex
         {
             // Startup order matters: the environment files are copied and, outside standalone
             // mode, the active store values are copied before GetActiveStoreNo runs. Its result is
-            // not kept. The service manager must exist before the auto-login flag is read. Any
+            // kept for FormClosed. The service manager must exist before the auto-login flag is read. Any
             // exception is logged and shown in a warning box, and if it comes before a screen was
             // chosen the frame stays open with no child screen.
             try
@@ -200,7 +199,7 @@ namespace DORDARIO.ECR.ValdeMex
                 }
 
                 // CV16設定のアクティブな店舗番号を取得する 
-                CV16MFCCS.GetActiveStoreNo();
+                _activeStoreNo = CV16MFCCS.GetActiveStoreNo();
 
                 if (_evveliaSrvMgr == null)
                 {

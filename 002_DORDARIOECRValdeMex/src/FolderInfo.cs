@@ -76,10 +76,10 @@ namespace DORDARIO.ECR.ValdeMex
 
         /// <summary>
         /// This is the capacity in characters of the buffer that GetUserInfo passes to
-        /// GetPrivateProfileString. The API copies at most 255 characters plus the terminator, so
-        /// longer stored text comes back cut short.
+        /// GetPrivateProfileString. It holds the stored text of the longest value the login boxes
+        /// take (220 characters encrypt to 600 Base64 characters).
         /// </summary>
-        private const int sizeBuffer = 256;
+        private const int sizeBuffer = 1024;
 
         /// <summary>
         /// Builds the data folder plus \HANJOKAIKEI\SendHistory\, so the result ends in a
@@ -431,9 +431,6 @@ namespace DORDARIO.ECR.ValdeMex
                 keyText, valueText, defaultString, valueBuffer, (uint)(valueBuffer.Capacity), iniFile);
 
             string sRetVale = valueBuffer.ToString();
-            // The 255-character read limit caps the plain value. 87 characters encrypt to 176
-            // bytes, which is 236 Base64 characters. 88 characters reach 192 bytes, which is 256
-            // characters, so the stored text comes back cut.
             getValue = FolderInfo.DecryptTextData(sRetVale);
             // An empty decryption result, from a failure or from an empty stored value, falls back
             // to defaultString.

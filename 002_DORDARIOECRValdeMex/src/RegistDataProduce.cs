@@ -174,10 +174,10 @@ namespace DORDARIO.ECR.ValdeMex
             //
             // 受け渡し前処理
             //
-            _TaxRate1 = dwTaxRate1 / 10000;
-            _TaxRate2 = dwTaxRate2 / 10000;
-            _TaxRate3 = dwTaxRate3 / 10000;
-            _TaxRate4 = dwTaxRate4 / 10000;
+            _TaxRate1 = dwTaxRate1 / 10000.0;
+            _TaxRate2 = dwTaxRate2 / 10000.0;
+            _TaxRate3 = dwTaxRate3 / 10000.0;
+            _TaxRate4 = dwTaxRate4 / 10000.0;
 
             _TaxType1 = String.Format("{0:D2}", dwTaxType1);
             _TaxType2 = String.Format("{0:D2}", dwTaxType2);

@@ -101,7 +101,7 @@ namespace DORDARIO.ECR.ValdeMex
             int monthVal;
             foreach (var month in monthFolders)
             {
-                yearText = month.Parent.ToString();
+                yearText = month.Parent.Name;
                 monthTest = month.Name;
                 try
                 {

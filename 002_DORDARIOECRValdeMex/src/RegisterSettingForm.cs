@@ -70,12 +70,11 @@ namespace DORDARIO.ECR.ValdeMex
             //情報ビューに表示
             this.labelRegisterName.Text = this.registerName;
             this.labelMachineType.Text  = this.machineType;
-            // Integer division runs before formatting, so a stored 80000 becomes 8 and shows as
-            // "8.0000" followed by the symbol.
-            this.labelTaxPercent1.Text  = string.Format("{0:N4}", this.dwTaxRate1 / 10000) + taxRateSymbol;
-            this.labelTaxPercent2.Text  = string.Format("{0:N4}", this.dwTaxRate2 / 10000) + taxRateSymbol;
-            this.labelTaxPercent3.Text  = string.Format("{0:N4}", this.dwTaxRate3 / 10000) + taxRateSymbol;
-            this.labelTaxPercent4.Text  = string.Format("{0:N4}", this.dwTaxRate4 / 10000) + taxRateSymbol;
+            // A stored 85000 shows as "8.5000" followed by the symbol.
+            this.labelTaxPercent1.Text  = string.Format("{0:N4}", this.dwTaxRate1 / 10000.0) + taxRateSymbol;
+            this.labelTaxPercent2.Text  = string.Format("{0:N4}", this.dwTaxRate2 / 10000.0) + taxRateSymbol;
+            this.labelTaxPercent3.Text  = string.Format("{0:N4}", this.dwTaxRate3 / 10000.0) + taxRateSymbol;
+            this.labelTaxPercent4.Text  = string.Format("{0:N4}", this.dwTaxRate4 / 10000.0) + taxRateSymbol;
             this.labelTaxType1.Text     = GetTaxTypeString(this.dwTaxType1);
             this.labelTaxType2.Text     = GetTaxTypeString(this.dwTaxType2);
             this.labelTaxType3.Text     = GetTaxTypeString(this.dwTaxType3);
