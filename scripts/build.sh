@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds ValdeMex.exe with its library, the tests, and the native stand-ins of stubs/ beside both.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
+for out in 002_DORDARIOECRValdeMex/bin/Debug/net48 tests/bin/Debug/net48; do
+    gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/KERNEL32.DLL" stubs/kernel32.c stubs/ini.c
+    gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libGdi32.so" stubs/gdi32.c
+    gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libCV16CmnCls.so" stubs/cv16cmncls.c stubs/ini.c /usr/lib/libgdiplus.so.0
+    gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libCV16ST.so" stubs/cv16st.c stubs/ini.c
+done

@@ -1,0 +1,8 @@
+# Sourced by start.sh and test.sh: installs SYSTEM.ini and the ECRCV16 environment folder where
+# ValdeMex reads them (Mono's CommonApplicationData is /usr/share) when they are not there yet.
+SETTINGS_DIR=/usr/share/DORDARIO/HANJOKAIKEI
+install_settings() {
+    mkdir -p "$SETTINGS_DIR"
+    [ -f "$SETTINGS_DIR/SYSTEM.ini" ] || cp 002_DORDARIOECRValdeMex/setup/SYSTEM.ini "$SETTINGS_DIR/"
+    [ -d "$SETTINGS_DIR/ECRCV16" ] || cp -r 002_DORDARIOECRValdeMex/setup/ECRCV16 "$SETTINGS_DIR/"
+}
