@@ -38,6 +38,16 @@ static const struct model *model_of_ident(const char *ident)
     return NULL;
 }
 
+/* Makes the folder and any missing parents. */
+static void mkdirs(const char *dir)
+{
+    char p[PATHLEN];
+    snprintf(p, sizeof p, "%s", dir);
+    for (char *c = p + 1; *c; c++)
+        if (*c == '/') { *c = 0; mkdir(p, 0755); *c = '/'; }
+    mkdir(p, 0755);
+}
+
 static void copy_out(char *out, int size, const char *s)
 {
     if (out && size > 0) snprintf(out, size, "%s", s);
@@ -51,7 +61,7 @@ static void data_root(char *out, size_t n)
         ini_path(v, out, n);
     else
         snprintf(out, n, "%s/DORDARIO/ECRDatas", getenv("HOME") ? getenv("HOME") : ".");
-    mkdir(out, 0755);
+    mkdirs(out);
 }
 
 static void stores_ini(char *out, size_t n)
@@ -89,11 +99,7 @@ static void registry_file(char *out, size_t n)
     char dir[PATHLEN];
     snprintf(dir, sizeof dir, "%s/.mono/registry/CurrentUser/software/dordario/%s/system",
              getenv("HOME") ? getenv("HOME") : ".", evvelia_mode ? "hanjokaikei" : "ecrcv16");
-    char mk[PATHLEN] = "";
-    for (char *p = dir; *p; p++) { /* make the folders, one level at a time */
-        if (*p == '/' && p != dir) { snprintf(mk, p - dir + 1, "%s", dir); mkdir(mk, 0755); }
-    }
-    mkdir(dir, 0755);
+    mkdirs(dir);
     snprintf(out, n, "%s/values.xml", dir);
 }
 
