@@ -12,4 +12,4 @@ python3 stubs/evvelia_service.py --account "${EVVELIA_ACCOUNT:-demo@hanjo.test:d
 service=$!
 trap 'kill $service 2>/dev/null' EXIT
 cd 002_DORDARIOECRValdeMex/bin/Debug/net48
-MONO_IOMAP=all MONO_VISUAL_STYLES=gtkplus mono ValdeMex.exe "$@"
+mono ValdeMex.exe "$@"

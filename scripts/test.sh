@@ -10,7 +10,8 @@ scripts/build.sh || exit 1
 work=$(mktemp -d)
 [ -f "$SETTINGS_DIR/SYSTEM.ini" ] && mv "$SETTINGS_DIR/SYSTEM.ini" "$work/SYSTEM.ini.saved"
 install_settings
-export HOME=$work/home MONO_IOMAP=all MONO_VISUAL_STYLES=gtkplus EVVELIA_STORE=$work/reports.jsonl
+trap 'rm -f "$SETTINGS_DIR/SYSTEM.ini"; [ ! -f "$work/SYSTEM.ini.saved" ] || mv "$work/SYSTEM.ini.saved" "$SETTINGS_DIR/SYSTEM.ini"' EXIT
+export HOME=$work/home EVVELIA_STORE=$work/reports.jsonl
 mkdir -p "$HOME"
 python3 stubs/evvelia_service.py --account test@hanjo.test:secret --store "$EVVELIA_STORE" 2>"$work/service.log" &
 service=$!
@@ -18,12 +19,12 @@ Xvfb :97 -screen 0 1024x768x24 -nolisten tcp >/dev/null 2>&1 &
 xvfb=$!
 export DISPLAY=:97
 sleep 2
+kill -0 $service 2>/dev/null || { cat "$work/service.log"; echo "the service stand-in did not start (is 127.0.0.1:18080 taken?)"; }
 runner=$(ls ~/.nuget/packages/xunit.runner.console/*/tools/net48/xunit.console.exe 2>/dev/null || true)
 [ -n "$runner" ] || runner=$(ls /root/.nuget/packages/xunit.runner.console/*/tools/net48/xunit.console.exe | tail -1)
 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml "$work/results.xml"
 rc=$?
 kill $service $xvfb 2>/dev/null
-if [ -f "$work/SYSTEM.ini.saved" ]; then mv "$work/SYSTEM.ini.saved" "$SETTINGS_DIR/SYSTEM.ini"; fi
 python3 - "$work/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
