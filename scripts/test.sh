@@ -6,6 +6,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 scripts/build.sh || exit 1
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/*/tools/net48/xunit.console.exe | tail -1)
 . scripts/settings.sh
 work=$(mktemp -d)
 [ -f "$SETTINGS_DIR/SYSTEM.ini" ] && mv "$SETTINGS_DIR/SYSTEM.ini" "$work/SYSTEM.ini.saved"
@@ -20,8 +21,6 @@ xvfb=$!
 export DISPLAY=:97
 sleep 2
 kill -0 $service 2>/dev/null || { cat "$work/service.log"; echo "the service stand-in did not start (is 127.0.0.1:18080 taken?)"; }
-runner=$(ls ~/.nuget/packages/xunit.runner.console/*/tools/net48/xunit.console.exe 2>/dev/null || true)
-[ -n "$runner" ] || runner=$(ls /root/.nuget/packages/xunit.runner.console/*/tools/net48/xunit.console.exe | tail -1)
 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml "$work/results.xml"
 rc=$?
 kill $service $xvfb 2>/dev/null

@@ -148,6 +148,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.buttonAbort.ActiveOn = false;
             this.buttonAbort.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(221)))), ((int)(((byte)(176)))));
             this.buttonAbort.BoldFont = true;
+            this.buttonAbort.Enabled = false;
             this.buttonAbort.Font = new System.Drawing.Font("メイリオ", 9F);
             this.buttonAbort.ForeColor = System.Drawing.Color.Black;
             this.buttonAbort.Location = new System.Drawing.Point(280, 450);

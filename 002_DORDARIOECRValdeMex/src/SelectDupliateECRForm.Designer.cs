@@ -45,8 +45,8 @@ namespace DORDARIO.ECR.ValdeMex
             // 
             // listBoxECR
             // 
+            this.listBoxECR.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.listBoxECR.FormattingEnabled = true;
-            this.listBoxECR.ItemHeight = 12;
             this.listBoxECR.Location = new System.Drawing.Point(23, 57);
             this.listBoxECR.Name = "listBoxECR";
             this.listBoxECR.Size = new System.Drawing.Size(436, 136);
