@@ -30,6 +30,7 @@ public class RegistTests
     {
         Card card = new Card().Model("TE400", 274, rate1: 85000).Report("TE400", "0001", "0012", Day)
                               .Model("TE2700", 294).Report("TE2700", "0002", "0040", Day);
+        CV16MFCCS.AddNewMachineStoreInfo(1);
         int before = TestEnv.Registered().Length;
         EvveliaMainFrame main = SignedIn(card);
         using (TestEnv.Answer<RegisterSettingForm>(d => d.DialogResult = DialogResult.OK))
