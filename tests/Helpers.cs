@@ -21,6 +21,7 @@ static class TestEnv
     public const string Password = "secret";
     public static string Home => Environment.GetEnvironmentVariable("HOME");
     public static string DataRoot => Path.Combine(Home, "DORDARIO", "ECRDatas");
+    public static string RepositoryRoot => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
 
     /// <summary>No stores, no history, no user file, the shipped SYSTEM.ini settings.</summary>
     public static void Reset()
