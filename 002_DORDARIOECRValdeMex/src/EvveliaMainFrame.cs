@@ -180,9 +180,9 @@ namespace DORDARIO.ECR.ValdeMex
         {
             // Startup order matters: the environment files are copied and, outside standalone
             // mode, the active store values are copied before GetActiveStoreNo runs. Its result is
-            // kept for FormClosed. The service manager must exist before the auto-login flag is read. Any
-            // exception is logged and shown in a warning box, and if it comes before a screen was
-            // chosen the frame stays open with no child screen.
+            // kept for FormClosed. The service manager must exist before the auto-login flag is
+            // read. Any exception is logged and shown in a warning box, and if it comes before a
+            // screen was chosen the frame stays open with no child screen.
             try
             {
                 // プロセスのApplicationUserModelIDを設定
