@@ -257,24 +257,25 @@ int GetXZSDFolderPathFromSDCard(const char *ident, const char *drive, char *xzPa
     return 1;
 }
 
-int GetSDCardXZFolderPath(const char *drive, char *out, int count, int storeNo)
+/* leaf of the card folder of store storeNo's model; 0 for an unknown store. */
+static int store_card_path(const char *drive, int storeNo, const char *leaf, char *out, int count)
 {
     const struct model *m = store_model(storeNo, NULL, 0);
     if (!m) return 0;
     char p[PATHLEN];
-    card_path(drive, m, "XZ", p, sizeof p);
+    card_path(drive, m, leaf, p, sizeof p);
     copy_out(out, count, p);
     return 1;
 }
 
+int GetSDCardXZFolderPath(const char *drive, char *out, int count, int storeNo)
+{
+    return store_card_path(drive, storeNo, "XZ", out, count);
+}
+
 int GetAutoPgmSDFilePath(const char *drive, char *out, int count, int storeNo)
 {
-    const struct model *m = store_model(storeNo, NULL, 0);
-    if (!m) return 0;
-    char p[PATHLEN];
-    card_path(drive, m, PGM_FILE, p, sizeof p);
-    copy_out(out, count, p);
-    return 1;
+    return store_card_path(drive, storeNo, PGM_FILE, out, count);
 }
 
 int GetMachineCodeNo(const char *pgmPath)
