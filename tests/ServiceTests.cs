@@ -91,6 +91,23 @@ public class ServiceTests
     }
 
     [Fact]
+    public void J4_RefusedAutoSignInLeavesLoginScreenWithFailure()
+    {
+        EvveliaMainFrame first = TestEnv.StartMain();
+        TestEnv.StoreLogin(first, autoLogin: true);
+        first.EvveliaSrvMgr.ServicePass = "changed";
+        first.EvveliaSrvMgr.WriteServiceLoginInfo();
+        first.Close();
+
+        EvveliaMainFrame main = TestEnv.StartMain();
+        InnerFormLogin login = TestEnv.Shown<InnerFormLogin>(main);
+        Assert.NotNull(login);
+        Assert.True(((Control)TestEnv.Field(login, "labelFailedAuthentication")).Visible);
+        Assert.Null(TestEnv.Shown<InnerFormRegist>(main));
+        main.Close();
+    }
+
+    [Fact]
     public void J6_SignOutFromRegistrationAndHistoryEndsSessionAndAutoLogin()
     {
         EvveliaMainFrame main = TestEnv.StartMain();

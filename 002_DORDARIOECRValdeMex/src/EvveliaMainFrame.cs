@@ -525,7 +525,7 @@ namespace DORDARIO.ECR.ValdeMex
             // Returns false straight away when a cookie already exists, so an open session is
             // never reported as a fresh login. Otherwise the saved credentials are loaded and
             // LoginEvveliaService is called. The cookie is checked again afterwards, and when it is
-            // still null the login screen is shown.
+            // still null the login screen is shown and false is returned.
             try
             {
                 // DATA.BIN から前回ログイン情報読み出し
@@ -542,6 +542,7 @@ namespace DORDARIO.ECR.ValdeMex
                         InnerFormLogin loginForm = new InnerFormLogin(this);
                         loginForm.LoginMgr = _evveliaSrvMgr;
                         ShowChildForm(loginForm);
+                        return false;
                     }
                 }
             }
