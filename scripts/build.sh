@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Builds ValdeMex.exe with its library, the tests, and the native stand-ins of stubs/ beside both.
+# Builds ValdeMex.exe with its library and the tests, the native stand-ins of stubs/ beside both,
+# and the drive-letter stand-in (stubs/drive_letters.cs) beside ValdeMex.exe.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
@@ -9,3 +10,5 @@ for out in 002_DORDARIOECRValdeMex/bin/Debug/net48 tests/bin/Debug/net48; do
     gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libCV16CmnCls.so" stubs/cv16cmncls.c stubs/ini.c /usr/lib/libgdiplus.so.0
     gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libCV16ST.so" stubs/cv16st.c stubs/ini.c
 done
+app=002_DORDARIOECRValdeMex/bin/Debug/net48
+mcs -nologo -target:winexe -r:System.Windows.Forms.dll -r:$app/ValdeMex.exe -out:$app/DriveLetters.exe stubs/drive_letters.cs
