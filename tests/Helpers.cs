@@ -93,6 +93,23 @@ static class TestEnv
         return timer;
     }
 
+    /// <summary>Closes each message box that the program shows with MessageBox.Show, from any thread.</summary>
+    public static IDisposable CloseMessageBoxes(Action closed)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm"))
+            {
+                box.Invoke((Action)box.Hide);
+                box.Invoke((Action)box.Close);
+                closed();
+            }
+        };
+        timer.Start();
+        return timer;
+    }
+
     /// <summary>The result screen shown now, once it has finished its register.</summary>
     public static InnerFormResult FinishedResult(EvveliaMainFrame main)
     {
@@ -154,6 +171,14 @@ class Card
         Write(Path.Combine(month, "Z001" + name), head + "\"0002\",\"純売上\",\"25\",\"123,456\"\r\n\"0006\",\"課税1\",\"0\",\"100000\"\r\n", reportTime.AddMinutes(writtenAfterMinutes));
         if (withZ002)
             Write(Path.Combine(month, "Z002" + name), head + "\"0101\",\"入金\",\"1\",\"5000\"\r\n\"0201\",\"出金\",\"1\",\"700\"\r\n", reportTime.AddMinutes(writtenAfterMinutes));
+        return this;
+    }
+
+    /// <summary>Replaces text in the model's Z001 report, keeping its write time.</summary>
+    public Card Edit(string ident, string from, string to)
+    {
+        string z001 = Directory.GetFiles(Path.Combine(Folder, ident), "Z001*.CSV", SearchOption.AllDirectories).Single();
+        Write(z001, File.ReadAllText(z001, ShiftJis).Replace(from, to), File.GetLastWriteTime(z001));
         return this;
     }
 

@@ -100,6 +100,25 @@ public class RegistTests
     }
 
     [Fact]
+    public void J7_ReportWithUnreadableAmountIsNotSent()
+    {
+        Card card = new Card().Model("TE400", 274).Report("TE400", "0001", "0015", Day);
+        card.Edit("TE400", "\"123,456\"", "\"12x\"");
+        int before = TestEnv.Registered().Length, boxes = 0;
+        EvveliaMainFrame main = SignedIn(card);
+        using (TestEnv.Answer<RegisterSettingForm>(d => d.DialogResult = DialogResult.OK))
+        using (TestEnv.CloseMessageBoxes(() => boxes++))
+        {
+            bool found = false;
+            Assert.True(main.RegistAllRegister(ref found));
+            TestEnv.FinishedResult(main);
+        }
+        Assert.Equal(1, boxes);
+        Assert.Equal(before, TestEnv.Registered().Length);
+        main.Close();
+    }
+
+    [Fact]
     public void J8_EcrToolRegistersTheActiveRegisterOfTheSettingTool()
     {
         Card card = new Card().Model("TE400", 274).Report("TE400", "0003", "0001", Day)

@@ -163,9 +163,10 @@ namespace DORDARIO.ECR.ValdeMex
                     tfp.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                // 読めない報告書は送らない：呼び出し元がメッセージを表示する
+                throw;
             }
 
             // 現金受け・現金払いはfunction.datから取得する
@@ -393,9 +394,10 @@ namespace DORDARIO.ECR.ValdeMex
                     tfp.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                // 読めない報告書は送らない：呼び出し元がメッセージを表示する
+                throw;
             }
         }
 
