@@ -259,8 +259,11 @@ namespace DORDARIO.ECR.ValdeMex
                             {
                                 registInfo.sendResult = 99998; // Z002 ファイルが存在しない
                                 registInfo.sendSubResult = 0;
-                                _textProgress.Report(registInfo);
-                                Thread.Sleep(0);
+                                if (_textProgress != null)
+                                {
+                                    _textProgress.Report(registInfo);
+                                    Thread.Sleep(0);
+                                }
                                 _registHistoryFile.WriteHistoryFile(yearText, monthText, registInfo);
                                 return;
                             }
@@ -283,8 +286,11 @@ namespace DORDARIO.ECR.ValdeMex
                             if (retryLoginFlag || result != 1002)
                                 break;
                             // トークンロック時は，ログイン要求，そして 1 回リトライ
-                            _textProgress.Report(registInfo);
-                            Thread.Sleep(0);
+                            if (_textProgress != null)
+                            {
+                                _textProgress.Report(registInfo);
+                                Thread.Sleep(0);
+                            }
                             _registHistoryFile.WriteHistoryFile(yearText, monthText, registInfo);
                             retryLoginFlag = true;
                             _evveliaSrvMgr.LoginEvveliaService();
