@@ -70,6 +70,8 @@ namespace DORDARIO.ECR.ValdeMex
 
             char keychar = e.KeyChar;
             bool match = false;
+            // 入力後の文字列（キャレット位置に挿入し、選択範囲は置き換える）
+            string text = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, keychar.ToString());
 
             // <BackSpace>は入力可能
             if (keychar != (char)8)
@@ -78,19 +80,19 @@ namespace DORDARIO.ECR.ValdeMex
                 {
                     case NumberTextBoxType.SignedDecimal:
                         // 符号付少数
-                        match = System.Text.RegularExpressions.Regex.IsMatch(Text + keychar, @"^[+-]?[0-9]*\.?[0-9]*$");
+                        match = System.Text.RegularExpressions.Regex.IsMatch(text, @"^[+-]?[0-9]*\.?[0-9]*$");
                         break;
                     case NumberTextBoxType.SignedInteger:
                         // 符号付整数
-                        match = System.Text.RegularExpressions.Regex.IsMatch(Text + keychar, @"^[+-]?[0-9]*$");
+                        match = System.Text.RegularExpressions.Regex.IsMatch(text, @"^[+-]?[0-9]*$");
                         break;
                     case NumberTextBoxType.UnsignedDecimal:
                         // 符号無少数
-                        match = System.Text.RegularExpressions.Regex.IsMatch(Text + keychar, @"^[0-9]*\.?[0-9]*$");
+                        match = System.Text.RegularExpressions.Regex.IsMatch(text, @"^[0-9]*\.?[0-9]*$");
                         break;
                     case NumberTextBoxType.UnsignedInteger:
                         // 符号無整数
-                        match = System.Text.RegularExpressions.Regex.IsMatch(Text + keychar, @"^[0-9]*$");
+                        match = System.Text.RegularExpressions.Regex.IsMatch(text, @"^[0-9]*$");
                         break;
                     default:
                         throw new NotSupportedException();
@@ -135,11 +137,12 @@ namespace DORDARIO.ECR.ValdeMex
                         break;
                 }
             }
-            catch (FormatException ex)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Focus();
                 this.SelectAll();
+                e.Cancel = true;
             }
 
             if (!String.IsNullOrEmpty(this.Text) && IntegerLength != 0)
