@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DORDARIO.ECR.CsECRCV16.Controls;
 using DORDARIO.ECR.CsECRCV16.CsInterlop;
@@ -82,6 +83,23 @@ public class StartAndDrawingTests
                 text = bitmap.GetPixel(x, y).R < 60;
         Assert.True(text);
         form.Close();
+    }
+
+    [Fact]
+    public void CheckBoxTextAlignedRightOrLeftShowsWhole()
+    {
+        Form form = new Form();
+        int[] spans = new[] { ContentAlignment.MiddleLeft, ContentAlignment.MiddleRight }.Select(align =>
+        {
+            SmoothingCheckBox box = new SmoothingCheckBox { BackColor = Color.White, ForeColor = Color.Black, Size = new Size(200, 24), Text = "MMMMMM", TextAlign = align };
+            form.Controls.Add(box);
+            Bitmap bitmap = new Bitmap(200, 24);
+            box.DrawToBitmap(bitmap, new Rectangle(0, 0, 200, 24));
+            int[] text = Enumerable.Range(20, 180).Where(x => Enumerable.Range(0, 24).Any(y => bitmap.GetPixel(x, y).R < 100)).ToArray();
+            return text.Last() - text.First();
+        }).ToArray();
+        Assert.InRange(spans[1], spans[0] - 1, spans[0] + 1);
+        form.Dispose();
     }
 
     [Fact]

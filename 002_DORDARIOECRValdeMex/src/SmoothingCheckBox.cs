@@ -82,6 +82,7 @@ namespace DORDARIO.ECR.ValdeMex
 			{
 				brush = new SolidBrush(this.BackColor);
 				g.FillRectangle(brush, bounds);
+				brush.Dispose();
 			}
 			else
 			{
@@ -177,8 +178,9 @@ namespace DORDARIO.ECR.ValdeMex
 			}
 
 			// Text starts after the glyph, plus a third of its width, plus 2. With a 13-pixel
-			// glyph that is 13+4+2 = 19.
+			// glyph that is 13+4+2 = 19. The text rectangle still ends at the control's right edge.
 			bounds.X = s.Width + s.Width / 3 + 2;
+			bounds.Width -= bounds.X;
 
 			SolidBrush sb = null;
 			
@@ -197,6 +199,8 @@ namespace DORDARIO.ECR.ValdeMex
 			}
 
 			g.DrawString(this.Text, this.Font, sb, bounds, sf);
+			sb.Dispose();
+			sf.Dispose();
 
 			// The focus mark is inset 2 pixels on each side.
 			if (this.Focused)
@@ -209,7 +213,10 @@ namespace DORDARIO.ECR.ValdeMex
 			if (Pushed)
 			{
 				System.Drawing.Rectangle textRect = new System.Drawing.Rectangle(0, 0, this.Width - 1, this.Height - 1);
-				g.DrawRectangle(new Pen(Color.FromArgb(255, 0, 0, 0), 1.0F), textRect);
+				using (Pen pen = new Pen(Color.FromArgb(255, 0, 0, 0), 1.0F))
+				{
+					g.DrawRectangle(pen, textRect);
+				}
 			}
 
 			g.Restore(gs);

@@ -93,6 +93,7 @@ namespace DORDARIO.ECR.ValdeMex
                 // visible.
                 Brush br = new SolidBrush(this.BackColor);
                 g.FillRectangle(br, rc);
+                br.Dispose();
             }
             else
             {
@@ -199,8 +200,10 @@ namespace DORDARIO.ECR.ValdeMex
 
             int wk = glyphSize.Width;
             // The text starts past the glyph plus a third of its width plus 2 pixels; a 13-pixel
-            // glyph gives 13 + 4 + 2 = 19, the third rounding down through integer division.
+            // glyph gives 13 + 4 + 2 = 19, the third rounding down through integer division. The
+            // text rectangle still ends at the control's right edge.
             rc.X = wk + wk / 3 + 2;
+            rc.Width -= rc.X;
 
             SolidBrush foreBrush = null;
             // The hover colour changes the text only; the glyph shows hover through its hot theme
@@ -220,6 +223,8 @@ namespace DORDARIO.ECR.ValdeMex
                 sf.HotkeyPrefix = HotkeyPrefix.Show;
             }
             g.DrawString(Text, Font, foreBrush, rc, sf);
+            foreBrush.Dispose();
+            sf.Dispose();
 
             //フォーカス用の枠を描画
             if (Focused == true)
@@ -236,8 +241,10 @@ namespace DORDARIO.ECR.ValdeMex
                 // DrawRectangle covers one pixel more than the given width and height, so Width -
                 // 1 and Height - 1 keep the right and bottom edges inside the client area.
                 Rectangle focusRect = new Rectangle(0, 0, Width - 1, Height - 1);
-                g.DrawRectangle(
-                    new Pen(Color.FromArgb(255, 0, 0, 0), 1), focusRect);
+                using (Pen pen = new Pen(Color.FromArgb(255, 0, 0, 0), 1))
+                {
+                    g.DrawRectangle(pen, focusRect);
+                }
             }
 
             g.Restore(gs);
