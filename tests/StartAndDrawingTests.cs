@@ -74,14 +74,17 @@ public class StartAndDrawingTests
         Form form = new Form();
         form.Controls.Add(button);
         form.Show();
-        Bitmap bitmap = new Bitmap(180, 38);
-        button.DrawToBitmap(bitmap, new Rectangle(0, 0, 180, 38));
-        Assert.Equal(Color.FromArgb(198, 212, 255).ToArgb(), bitmap.GetPixel(90, 5).ToArgb());
-        bool text = false;
-        for (int x = 0; x < 180 && !text; x++)
-            for (int y = 8; y < 30 && !text; y++)
-                text = bitmap.GetPixel(x, y).R < 60;
-        Assert.True(text);
+        Func<int> textLeft = () =>
+        {
+            Bitmap bitmap = new Bitmap(180, 38);
+            button.DrawToBitmap(bitmap, new Rectangle(0, 0, 180, 38));
+            Assert.Equal(Color.FromArgb(198, 212, 255).ToArgb(), bitmap.GetPixel(90, 5).ToArgb());
+            return Enumerable.Range(0, 180).First(x => Enumerable.Range(8, 22).Any(y => bitmap.GetPixel(x, y).R < 60));
+        };
+        int centred = textLeft();
+        // A new text position shows at once.
+        button.TextPos = CmnClsCS.EnumTextPos.eTextPosRight;
+        Assert.True(textLeft() > centred + 20);
         form.Close();
     }
 

@@ -37,7 +37,8 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
             set
             {
                 eTextPos = value;
-                //ボタンを再描画します。
+                //描画済みのビットマップを破棄して再描画します。
+                this.Button_TextChanged(this, EventArgs.Empty);
                 this.Invalidate();
             }
         }
@@ -71,7 +72,8 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
             set
             {
                 boldFont = value;
-                //ボタンを再描画します。
+                //描画済みのビットマップを破棄して再描画します。
+                this.Button_TextChanged(this, EventArgs.Empty);
                 this.Invalidate();
             }
         }
@@ -157,6 +159,9 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
 
                 tmpGraphics.ReleaseHdc(hDC);
                 e.Graphics.ReleaseHdc(hDesDC);
+                Win32CS.DeleteObject(hFont);
+                Win32CS.DeleteObject(hBitmap);
+                tmpGraphics.Dispose();
 
                 if (hovered)
                 {
@@ -195,6 +200,7 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
                 Point pt = new Point(this.ClientRectangle.Left + 4, this.ClientRectangle.Bottom - 5);　//線の左右幅・余白決め
                 Point pt2 = new Point(this.ClientRectangle.Right - 4, this.ClientRectangle.Bottom - 5);　//線の左右幅・余白決め
                 e.Graphics.DrawLine(pen, pt, pt2);
+                pen.Dispose();
             }
 
         }
@@ -211,6 +217,10 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
 
         private void Button_SizeChanged(object sender, EventArgs e)
         {
+            this.focusBitmap?.Dispose();
+            this.hoverBitmap?.Dispose();
+            this.normalBitmap?.Dispose();
+            this.disableBitmap?.Dispose();
             this.focusBitmap = null;
             this.hoverBitmap = null;
             this.normalBitmap = null;
@@ -219,6 +229,10 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
 
         private void Button_TextChanged(object sender, EventArgs e)
         {
+            this.focusBitmap?.Dispose();
+            this.hoverBitmap?.Dispose();
+            this.normalBitmap?.Dispose();
+            this.disableBitmap?.Dispose();
             this.focusBitmap = null;
             this.hoverBitmap = null;
             this.normalBitmap = null;
@@ -227,6 +241,10 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
 
         private void Button_BackColorChanged(object sender, EventArgs e)
         {
+            this.focusBitmap?.Dispose();
+            this.hoverBitmap?.Dispose();
+            this.normalBitmap?.Dispose();
+            this.disableBitmap?.Dispose();
             this.focusBitmap = null;
             this.hoverBitmap = null;
             this.normalBitmap = null;

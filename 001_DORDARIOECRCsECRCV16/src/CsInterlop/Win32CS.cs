@@ -33,6 +33,13 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
             IntPtr selObj
         );
 
+        [DllImport("Gdi32.dll", CallingConvention = CallingConvention.StdCall,
+             CharSet = CharSet.Ansi)]
+        [SuppressUnmanagedCodeSecurity]
+        public static extern bool DeleteObject(
+            IntPtr hObject
+        );
+
         [DllImport("User32.dll", CallingConvention = CallingConvention.StdCall,
           CharSet = CharSet.Ansi)]
         [SuppressUnmanagedCodeSecurity]
