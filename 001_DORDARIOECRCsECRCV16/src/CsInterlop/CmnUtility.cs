@@ -92,6 +92,7 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
             if (!tbControl.Enabled)
             {
                 Color lightGray = Color.LightGray;
+                backBrush.Dispose();
                 backBrush = new SolidBrush(lightGray);
                 foreBrush = Brushes.Gray;
             }
@@ -122,6 +123,7 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
                 innerTabRect.Inflate(-2, 0);
             }
             e.Graphics.FillRectangle(backBrush, innerTabRect);
+            backBrush.Dispose();
 
             //選択中のタブに線をつける
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
@@ -130,6 +132,7 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
                 Point pt = new Point(innerTabRect.Left + 3, innerTabRect.Bottom - 4);　//線の左右幅・余白決め
                 Point pt2 = new Point(innerTabRect.Right - 3, innerTabRect.Bottom - 4);　//線の左右幅・余白決め
                 e.Graphics.DrawLine(pen, pt, pt2);
+                pen.Dispose();
             }
 
             //文字の場所を調整する
@@ -140,6 +143,7 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
             
             // 文字を描画
             e.Graphics.DrawString(tabName, e.Font, foreBrush, innerRect, sf);
+            sf.Dispose();
 
 
             #endregion
