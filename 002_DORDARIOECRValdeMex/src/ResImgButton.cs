@@ -91,6 +91,7 @@ namespace DORDARIO.ECR.ValdeMex
                     // = 125; fractions are truncated by the int cast.
                     sizButton.Width = (int)(sizButton.Height * sizImage.Width / (float)sizImage.Height);
                     this.Size = sizButton;
+                    gdiImage.Dispose();
                 }
                 
                 // Repaints so the new image shows at once.
@@ -227,6 +228,7 @@ namespace DORDARIO.ECR.ValdeMex
                 sizButton.Height = (int)(gdiImage.DpiY / _baseDPIX * sizImage.Height);
                 sizButton.Width = (int)(sizButton.Height * sizImage.Width / (float)sizImage.Height);
                 this.Size = sizButton;
+                gdiImage.Dispose();
             }
             Graphics g = e.Graphics;
             System.Drawing.Drawing2D.GraphicsState gs = g.Save();
@@ -269,6 +271,7 @@ namespace DORDARIO.ECR.ValdeMex
             {
                 Brush brs = new SolidBrush(this.BackColor);
                 g.FillRectangle(brs, rcClient);
+                brs.Dispose();
             }
             else
             {
@@ -317,6 +320,8 @@ namespace DORDARIO.ECR.ValdeMex
             SolidBrush stringForeBrush = new SolidBrush(ForeColor);
             // Drawn after the background, so the caption always appears over the image.
             g.DrawString(Text, Font, stringForeBrush, rcClient, sf);
+            stringForeBrush.Dispose();
+            sf.Dispose();
 
             // The focus and pressed cues are drawn only without an image, since the state images
             // already show those states.
@@ -333,7 +338,10 @@ namespace DORDARIO.ECR.ValdeMex
                     // Width-1 and Height-1 are needed because DrawRectangle also paints the right
                     // and bottom edge pixels.
                     Rectangle rc = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
-                    g.DrawRectangle(new Pen(Color.FromArgb(255, 0, 0, 0), 1.0f), rc);
+                    using (Pen pen = new Pen(Color.FromArgb(255, 0, 0, 0), 1.0f))
+                    {
+                        g.DrawRectangle(pen, rc);
+                    }
                 }
             }
 

@@ -236,26 +236,32 @@ namespace DORDARIO.ECR.ValdeMex
 				brush = new SolidBrush(this.BackColor);
 				if (!this.Enabled && this._desableColor != Color.Empty)
 				{
+					brush.Dispose();
 					brush = new SolidBrush(this._desableColor);
 				}
 				else if (this.Pushed == true && this._pushedColor != Color.Empty)
 				{
+					brush.Dispose();
 					brush = new SolidBrush(this._pushedColor);
 				}
 				else if (this.Focused == true && this._foucusedColor != Color.Empty)
 				{
+					brush.Dispose();
 					brush = new SolidBrush(this._foucusedColor);
 				}
 				else if (this._isMouseOver == true && this._hoverColor != Color.Empty)
 				{
+					brush.Dispose();
 					brush = new SolidBrush(this._hoverColor);
 				}
 				else if (this._onColorSwitch == true && this._onCondColor != Color.Empty)
 				{
+					brush.Dispose();
 					brush = new SolidBrush(this._onCondColor);
 				}
 
 				g.FillRectangle(brush, bounds);
+				brush.Dispose();
 
 				if (this._edgeColor != Color.Empty)
 				{
@@ -264,6 +270,7 @@ namespace DORDARIO.ECR.ValdeMex
 					System.Drawing.Rectangle eRect = new System.Drawing.Rectangle(0, 0, this.Width - 1, this.Height - 1);
 					Pen pen = new Pen(this._edgeColor); //境界線の色
 					g.DrawRectangle(pen, eRect);
+					pen.Dispose();
 				}
 			}
 			else
@@ -311,6 +318,8 @@ namespace DORDARIO.ECR.ValdeMex
 
 			SolidBrush sb = new SolidBrush(this.ForeColor);
 			g.DrawString(this.Text, this.Font, sb, bounds, sf);
+			sb.Dispose();
+			sf.Dispose();
 
 			if (this.Focused)
 			{
@@ -328,21 +337,28 @@ namespace DORDARIO.ECR.ValdeMex
 				if (this._pushedLineColor != Color.Empty)
 				{
 					System.Drawing.Rectangle textRect = new System.Drawing.Rectangle(1, 1, this.Width - 3, this.Height - 3);
-					g.DrawRectangle(new Pen(this._pushedLineColor, 1.0F), textRect);
+					using (Pen pen = new Pen(this._pushedLineColor, 1.0F))
+					{
+						g.DrawRectangle(pen, textRect);
+					}
 				}
 				else if (this._pushedColor == Color.Empty)
 				{
 					System.Drawing.Rectangle textRect = new System.Drawing.Rectangle(1, 1, this.Width - 3, this.Height - 3);
-					g.DrawRectangle(new Pen(Color.FromArgb(255, 0, 0, 0), 1.0F), textRect);
+					using (Pen pen = new Pen(Color.FromArgb(255, 0, 0, 0), 1.0F))
+					{
+						g.DrawRectangle(pen, textRect);
+					}
 				}
 			}
 
-			// The outline is drawn again over the full client rectangle after the text and marks,
+			// The outline is drawn again on the client area's edge pixels after the text and marks,
 			// so it lies on top of them.
 			if (this.BackColor != Color.Transparent && this._edgeColor != Color.Empty)
 			{
 				Pen pen = new Pen(this._edgeColor); //境界線の色
-				g.DrawRectangle(pen, bounds);
+				g.DrawRectangle(pen, new System.Drawing.Rectangle(0, 0, this.Width - 1, this.Height - 1));
+				pen.Dispose();
 			}
 
 			g.Restore(gs);

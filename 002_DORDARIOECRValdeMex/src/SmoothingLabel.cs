@@ -22,6 +22,7 @@ namespace DORDARIO.ECR.ValdeMex
 
 			System.Drawing.Rectangle bounds = ClientRectangle;
 			g.FillRectangle(brush, bounds);
+			brush.Dispose();
 
 			StringFormat sf = new StringFormat();
 
@@ -58,6 +59,8 @@ namespace DORDARIO.ECR.ValdeMex
 
 			SolidBrush sb = new SolidBrush(this.ForeColor);
 			g.DrawString(this.Text, this.Font, sb, bounds, sf);
+			sb.Dispose();
+			sf.Dispose();
 
 			// Restores the saved state so the antialias hint does not carry over to later
 			// painting.

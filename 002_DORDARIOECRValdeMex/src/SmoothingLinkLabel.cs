@@ -77,6 +77,7 @@ namespace DORDARIO.ECR.ValdeMex
                 // painted as a solid fill over the full client rectangle.
                 Brush br = new SolidBrush(this.BackColor);
                 g.FillRectangle(br, rc);
+                br.Dispose();
             }
             else
             {
@@ -133,6 +134,7 @@ namespace DORDARIO.ECR.ValdeMex
                 sf.HotkeyPrefix = HotkeyPrefix.Show;
             }
             g.DrawString(Text, Font, foreBrush, rc, sf);
+            foreBrush.Dispose();
 
             //フォーカスの表示
             if (Focused == true)
@@ -149,7 +151,12 @@ namespace DORDARIO.ECR.ValdeMex
                 RectangleF rectF = regions[0].GetBounds(g);
 
                 ControlPaint.DrawFocusRectangle(g, Rectangle.Round(rectF));
+                foreach (Region region in regions)
+                {
+                    region.Dispose();
+                }
             }
+            sf.Dispose();
 
             g.Restore(gs);
         }
