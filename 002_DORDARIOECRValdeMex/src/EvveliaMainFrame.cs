@@ -1455,6 +1455,7 @@ namespace DORDARIO.ECR.ValdeMex
                                         @"Software\DORDARIO\HANJOKAIKEI\SYSTEM", true);
                 if (evveliaSystemKey == null)
                 {
+                    cv16SystemKey.Close();
                     return;
                 }
 

@@ -482,6 +482,7 @@ namespace DORDARIO.ECR.ValdeMex
 				{
 					DataContractJsonSerializer reqJson = new DataContractJsonSerializer(typeof(RequestLogoutResult));
 					res2 = (RequestLogoutResult) reqJson.ReadObject(reqStream);
+					this._webApiErrCode = res2.ErrorCode;
 				}
 			}
 			catch (WebException webEx)

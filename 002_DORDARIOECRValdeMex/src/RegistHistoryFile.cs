@@ -243,9 +243,10 @@ namespace DORDARIO.ECR.ValdeMex
                     return;
                 }
 
-                // 書き出し済みリストに追加
+                // 書き出し済みリストに追加（読込んだファイルに今回の記録は含まれている）
                 this._historyCsvDataArray.Add(monthHistoryFile);
                 this._historyFileNameArray.Add(sendHisotryFileName);
+                return;
             }
 
             // 書き出し済みリストからファイル取得
