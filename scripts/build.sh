@@ -4,11 +4,11 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
-for out in 002_DORDARIOECRValdeMex/bin/Debug/net48 tests/bin/Debug/net48; do
+for out in DORDARIO.ECR.ValdeMex/bin/Debug/net48 tests/bin/Debug/net48; do
     gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/KERNEL32.DLL" stubs/kernel32.c stubs/ini.c
     gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libGdi32.so" stubs/gdi32.c
     gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libCV16CmnCls.so" stubs/cv16cmncls.c stubs/ini.c /usr/lib/libgdiplus.so.0
     gcc -O2 -Wall -Wno-format-truncation -shared -fPIC -o "$out/libCV16ST.so" stubs/cv16st.c stubs/ini.c
 done
-app=002_DORDARIOECRValdeMex/bin/Debug/net48
+app=DORDARIO.ECR.ValdeMex/bin/Debug/net48
 mcs -nologo -target:winexe -r:System.Windows.Forms.dll -r:$app/ValdeMex.exe -out:$app/DriveLetters.exe stubs/drive_letters.cs

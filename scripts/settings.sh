@@ -6,6 +6,6 @@ SETTINGS_DIR=/usr/share/DORDARIO/HANJOKAIKEI
 export MONO_IOMAP=all MONO_VISUAL_STYLES=gtkplus FONTCONFIG_FILE=$PWD/scripts/fonts.conf
 install_settings() {
     mkdir -p "$SETTINGS_DIR"
-    [ -f "$SETTINGS_DIR/SYSTEM.ini" ] || cp 002_DORDARIOECRValdeMex/setup/SYSTEM.ini "$SETTINGS_DIR/"
-    [ -d "$SETTINGS_DIR/ECRCV16" ] || cp -r 002_DORDARIOECRValdeMex/setup/ECRCV16 "$SETTINGS_DIR/"
+    [ -f "$SETTINGS_DIR/SYSTEM.ini" ] || cp DORDARIO.ECR.ValdeMex/setup/SYSTEM.ini "$SETTINGS_DIR/"
+    [ -d "$SETTINGS_DIR/ECRCV16" ] || cp -r DORDARIO.ECR.ValdeMex/setup/ECRCV16 "$SETTINGS_DIR/"
 }

@@ -12,6 +12,6 @@ python3 stubs/evvelia_service.py --account "${EVVELIA_ACCOUNT:-demo@hanjo.test:d
     --store "${EVVELIA_STORE:-$HOME/evvelia_reports.jsonl}" ${EVVELIA_HTTPS:+--https} &
 service=$!
 trap 'kill $service 2>/dev/null' EXIT
-cd 002_DORDARIOECRValdeMex/bin/Debug/net48
+cd DORDARIO.ECR.ValdeMex/bin/Debug/net48
 if [ -n "${ECR_CARD_DRIVES:-}" ]; then exe=DriveLetters.exe; else exe=ValdeMex.exe; fi
 mono $exe "$@"
