@@ -227,7 +227,7 @@ namespace DORDARIO.ECR.ValdeMex
                     if (_registHistoryFile.CheckExistHistoryFile(yearText, monthText, ref registInfo))
                     {
                         var sendResult = registInfo.sendResult;
-                        if (sendResult == 0 || sendResult == 2004 || sendResult == 99998 || sendResult == 99999)
+                        if (sendResult == EvveliaResourceMgr.Success || sendResult == EvveliaResourceMgr.DuplicateError || sendResult == EvveliaResourceMgr.NotFoundZ002 || sendResult == EvveliaResourceMgr.InvalidDataError)
                             isRegistData = false;
                         else
                             isRegistData = true;
@@ -238,7 +238,7 @@ namespace DORDARIO.ECR.ValdeMex
                         if (!checkInvalidTime(fileUpdate, zReportTime, registInfo))
                         {
                             // 日付の差異が大きすぎるので，日付不整合
-                            registInfo.sendResult = 99999;
+                            registInfo.sendResult = EvveliaResourceMgr.InvalidDataError;
                             registInfo.sendSubResult = 0;
                             if (_textProgress != null)
                             {
@@ -249,7 +249,7 @@ namespace DORDARIO.ECR.ValdeMex
                             return;
                         }
 
-                        registInfo.sendResult = 0;
+                        registInfo.sendResult = EvveliaResourceMgr.Success;
                         registInfo.sendSubResult = 0;
                         while (true)
                         {
@@ -257,7 +257,7 @@ namespace DORDARIO.ECR.ValdeMex
                             RegistDataProduce prdProd = new RegistDataProduce(fileRegistName, registInfo, _ecrIndentName);
                             if (!File.Exists(prdProd.Z002FileName))
                             {
-                                registInfo.sendResult = 99998; // Z002 ファイルが存在しない
+                                registInfo.sendResult = EvveliaResourceMgr.NotFoundZ002; // Z002 ファイルが存在しない
                                 registInfo.sendSubResult = 0;
                                 if (_textProgress != null)
                                 {
@@ -283,7 +283,7 @@ namespace DORDARIO.ECR.ValdeMex
                             registInfo.sendResult = result;
                             registInfo.sendSubResult = resultSendEx;
 
-                            if (retryLoginFlag || result != 1002)
+                            if (retryLoginFlag || result != EvveliaResourceMgr.SessionError)
                                 break;
                             // トークンロック時は，ログイン要求，そして 1 回リトライ
                             if (_textProgress != null)
