@@ -1178,13 +1178,13 @@ namespace DORDARIO.ECR.ValdeMex
             // at once: later stores are skipped, but entries already added stay.
             int storeCnt = CV16MFCCS.GetStoreCnt();
 
-            for (int path = 0; path < storeCnt; ++path)
+            for (int i = 0; i < storeCnt; ++i)
             {
                 ECRInfo info = new ECRInfo();
 
                 // pathIndex is passed by ref, so GetRegisterInfoOfStore can change it; the value
                 // it returns becomes info.index.
-                int pathIndex = path;
+                int pathIndex = i;
                 StringBuilder szMachineIndentName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szMachineViewName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szStoreName = new StringBuilder(CV16MFCCS.MAX_PATH);

@@ -87,25 +87,25 @@ namespace DORDARIO.ECR.ValdeMex
 
             for (int n = 0; n < storeCnt; n++)
             {
-                EvveliaMainFrame.ECRInfo eCRInfo = new EvveliaMainFrame.ECRInfo();
-                _ecrInfos.Add(eCRInfo);
+                EvveliaMainFrame.ECRInfo ecrInfo = new EvveliaMainFrame.ECRInfo();
+                _ecrInfos.Add(ecrInfo);
 
                 int iIndex = n;
-                StringBuilder strMachineName = new StringBuilder(CV16MFCCS.MAX_PATH);
-                StringBuilder strMachineName2 = new StringBuilder(CV16MFCCS.MAX_PATH);
+                StringBuilder strMachineIndentName = new StringBuilder(CV16MFCCS.MAX_PATH);
+                StringBuilder strMachineViewName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder strStoreName = new StringBuilder(CV16MFCCS.MAX_PATH);
-                string ipNum = "";
-                CV16MFCCS.GetRegisterInfoOfStore(Handle, ipNum, ref iIndex, ref eCRInfo.storeNo, ref eCRInfo.machineType, strMachineName, strMachineName2, strStoreName);
+                string driveLetter = "";
+                CV16MFCCS.GetRegisterInfoOfStore(Handle, driveLetter, ref iIndex, ref ecrInfo.storeNo, ref ecrInfo.machineType, strMachineIndentName, strMachineViewName, strStoreName);
 
-                eCRInfo.index = iIndex;
-                eCRInfo.machineIndentName = strMachineName.ToString();
-                eCRInfo.machineViewName = strMachineName2.ToString();
-                eCRInfo.storeName = strStoreName.ToString();
+                ecrInfo.index = iIndex;
+                ecrInfo.machineIndentName = strMachineIndentName.ToString();
+                ecrInfo.machineViewName = strMachineViewName.ToString();
+                ecrInfo.storeName = strStoreName.ToString();
 
                 string SeparateSign = EvveliaResourceMgr.GetResString("SeparateSign");
 
-                comboBoxSelectECR.Items.Add(eCRInfo.storeName + SeparateSign + eCRInfo.machineViewName);
-                if (eCRInfo.storeNo == _activeStoreNo)
+                comboBoxSelectECR.Items.Add(ecrInfo.storeName + SeparateSign + ecrInfo.machineViewName);
+                if (ecrInfo.storeNo == _activeStoreNo)
                 {
                     comboBoxSelectECR.SelectedIndex = n;
                 }
@@ -187,8 +187,8 @@ namespace DORDARIO.ECR.ValdeMex
             if (_ecrInfos != null)
             {
                 int selectIndex = comboBoxSelectECR.SelectedIndex;
-                EvveliaMainFrame.ECRInfo eCRInfo = _ecrInfos[selectIndex];
-                CV16MFCCS.SetActiveStoreNo(eCRInfo.storeNo);
+                EvveliaMainFrame.ECRInfo ecrInfo = _ecrInfos[selectIndex];
+                CV16MFCCS.SetActiveStoreNo(ecrInfo.storeNo);
             }
 
             ChangeShowHistoryData();

@@ -105,20 +105,20 @@ namespace DORDARIO.ECR.ValdeMex
             // リモートモードで起動したときだけ処理
             if (!EvveliaMainFrm.RunningAloneMode)
             {
-                int storeNo = -1; 
-                int i_posNo = -1;
-                int z_serialno = -1;
+                int index = -1; 
+                int storeNo = -1;
+                int machineType = -1;
+                StringBuilder machineIndentName = new StringBuilder(sizeBuffer);
+                StringBuilder machineViewName = new StringBuilder(sizeBuffer);
                 StringBuilder storeName = new StringBuilder(sizeBuffer);
-                StringBuilder machineName = new StringBuilder(sizeBuffer);
-                StringBuilder storename = new StringBuilder(sizeBuffer);
 
                 bool result = CV16MFCCS.GetRegisterInfoOfStore(
-                    this.Handle, defaultDriveLetter, ref storeNo, ref i_posNo, ref z_serialno, storeName, machineName, storename);
+                    this.Handle, defaultDriveLetter, ref index, ref storeNo, ref machineType, machineIndentName, machineViewName, storeName);
 
                 if (result == true)
                 {
-                    labelECRName.Text = storename.ToString();
-                    labelECRType.Text = machineName.ToString();
+                    labelECRName.Text = storeName.ToString();
+                    labelECRType.Text = machineViewName.ToString();
                 }
             }
 
