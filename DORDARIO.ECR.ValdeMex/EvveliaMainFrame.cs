@@ -342,10 +342,10 @@ namespace DORDARIO.ECR.ValdeMex
         {
             // ログアウト用Cookieの初期化
             _cookieEvveliaService = null;
-            // Clearing the cookie first defeats the early return in LoginProcedureNoShoWindow,
+            // Clearing the cookie first defeats the early return in LoginProcedureNoShowWindow,
             // which otherwise answers false whenever a session is open. The result is true only
             // when a new cookie was obtained.
-            return LoginProcedureNoShoWindow();
+            return LoginProcedureNoShowWindow();
         }
 
         /********************************************************************************
@@ -592,7 +592,7 @@ namespace DORDARIO.ECR.ValdeMex
          * ログイン処理プロシージャ Dialog Noを表示バージョン
          * @return true:ログイン完了, false:ログイン未完了
          *********************************************************************************/
-        public bool LoginProcedureNoShoWindow()
+        public bool LoginProcedureNoShowWindow()
         {
             //成功した場合は次の処理へ・・・
             if (_cookieEvveliaService != null)
@@ -764,7 +764,7 @@ namespace DORDARIO.ECR.ValdeMex
         /********************************************************************************
          * アプリケーションを終了
          *********************************************************************************/
-        public void AppliactionClose()
+        public void ApplicationClose()
         {
             // Goes through the normal close sequence, so FormClosing can cancel it and FormClosed
             // restores the store and logs out.
@@ -1309,18 +1309,18 @@ namespace DORDARIO.ECR.ValdeMex
             foreach (ECRInfo info in _ecrInfoList)
             {
                 // 機番がかぶらない同一機種の対象を比較するためのもの
-                bool checkMacihineType = false;
+                bool checkMachineType = false;
                 // Looks for this entry's type among the choices already made; a hit means its
                 // group was settled earlier.
                 foreach (ECRInfo selectEcrInfo in selectEcrInfoList)
                 {
                     if (info.machineType == selectEcrInfo.machineType)
                     {
-                        checkMacihineType = true;
+                        checkMachineType = true;
                     }
                 }
                 // 機番がかぶらない対象を抽出
-                if (!checkMacihineType)
+                if (!checkMachineType)
                 {
                     // 機番がかぶった対象があるか所属名+(機種+機番)を使って検索
                     List<ECRInfo> duplicateEcrInfoList = new List<ECRInfo>();

@@ -90,10 +90,10 @@ namespace DORDARIO.ECR.ValdeMex
         {
             StringBuilder folderPath = new StringBuilder(CV16MFCCS.MAX_PATH);
             CV16MFCCS.GetEcrDatasFolderOfCurrentPath(folderPath, CV16MFCCS.MAX_PATH);
-            string stirngPath = folderPath.ToString();
-            stirngPath += _evveliaKaikei + _sendHistoryToken;
+            string stringPath = folderPath.ToString();
+            stringPath += _evveliaKaikei + _sendHistoryToken;
 
-            return stirngPath;
+            return stringPath;
         }
 
         /// <summary>
@@ -126,8 +126,8 @@ namespace DORDARIO.ECR.ValdeMex
                 // Encoding.Unicode writes a UTF-16LE byte-order mark first, and the Windows
                 // profile functions keep a file in UTF-16 when it starts with that mark. The
                 // leading semicolon makes this line an INI comment.
-                string unicordExp = "; This File is Unicode.";
-                sw.WriteLine(unicordExp);
+                string unicodeExp = "; This File is Unicode.";
+                sw.WriteLine(unicodeExp);
                 sw.WriteLine("");
             }
         }
@@ -138,18 +138,18 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         static public string GetEcrEvveliaInfoPath()
         {
-            string stirngPath;
+            string stringPath;
 
             // 実行モジュールが動いているドライブから21世紀版フォルダを取得
             StringBuilder folderPath = new StringBuilder(CV16MFCCS.MAX_PATH);
             CV16MFCCS.GetEcrDatasFolderOfCurrentPath(folderPath, CV16MFCCS.MAX_PATH);
 
-            stirngPath = folderPath.ToString();
-            stirngPath += _evveliaKaikei + _evveliaECRInfoFile;
+            stringPath = folderPath.ToString();
+            stringPath += _evveliaKaikei + _evveliaECRInfoFile;
 
-            CheckEcrEvvelia(stirngPath.ToString());
+            CheckEcrEvvelia(stringPath.ToString());
 
-            return stirngPath;
+            return stringPath;
         }
 
         // ユーザー用フォルダの取得
@@ -430,8 +430,8 @@ namespace DORDARIO.ECR.ValdeMex
             ret = GetPrivateProfileString(
                 keyText, valueText, defaultString, valueBuffer, (uint)(valueBuffer.Capacity), iniFile);
 
-            string sRetVale = valueBuffer.ToString();
-            getValue = FolderInfo.DecryptTextData(sRetVale);
+            string sRetValue = valueBuffer.ToString();
+            getValue = FolderInfo.DecryptTextData(sRetValue);
             // An empty decryption result, from a failure or from an empty stored value, falls back
             // to defaultString.
             if (string.IsNullOrEmpty(getValue))

@@ -414,7 +414,7 @@ namespace DORDARIO.ECR.ValdeMex
         private void buttonExit_Click(object sender, EventArgs e)
         {
             // アプリケーションを終了
-            this.EvveliaMainFrm.AppliactionClose();
+            this.EvveliaMainFrm.ApplicationClose();
         }
 
         /// <summary>

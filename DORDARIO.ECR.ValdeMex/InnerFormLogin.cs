@@ -62,17 +62,17 @@ namespace DORDARIO.ECR.ValdeMex {
 				// ログインを試行
 				_loginMgr.LoginEvveliaService();
 
-			} catch (WebException a) {
+			} catch (WebException we) {
 
 				// 通信できない
 				CmnClsCS.CmnClsMessageBox(Handle
-					, EvveliaResourceMgr.GetResString("WarningCantConnnect") + "\r\n" + a.Message
+					, EvveliaResourceMgr.GetResString("WarningCantConnnect") + "\r\n" + we.Message
 					, Text, CmnClsCS.MBType.MB_OK | CmnClsCS.MBType.MB_ICONWARNING);
 				return;
 
-			} catch (Exception a) {
-				LogManager.LogOutput(a.StackTrace, a.ToString(), a.HResult);
-				throw a;
+			} catch (Exception ex) {
+				LogManager.LogOutput(ex.StackTrace, ex.ToString(), ex.HResult);
+				throw ex;
 			}
 
 			// Web API上エラー ⇒ ログイン認証失敗
@@ -153,7 +153,7 @@ namespace DORDARIO.ECR.ValdeMex {
 		// 終了ボタン
 		//
 		private void buttonExit_Click(object sender, EventArgs e) {
-			EvveliaMainFrm.AppliactionClose();
+			EvveliaMainFrm.ApplicationClose();
 		}
 
 //

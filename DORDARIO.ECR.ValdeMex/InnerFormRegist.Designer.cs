@@ -37,7 +37,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.smoothingLabel1 = new DORDARIO.ECR.ValdeMex.SmoothingLabel();
             this.labelSettingFileExplain = new DORDARIO.ECR.ValdeMex.SmoothingLabel();
             this.labelDriveLetter = new DORDARIO.ECR.ValdeMex.SmoothingLabel();
-            this.labelRigistDataExplain = new DORDARIO.ECR.ValdeMex.SmoothingLabel();
+            this.labelRegistDataExplain = new DORDARIO.ECR.ValdeMex.SmoothingLabel();
             this.buttonDisplayHistory = new DORDARIO.ECR.CsECRCV16.Controls.ColorButton();
             this.buttonLogin = new DORDARIO.ECR.CsECRCV16.Controls.ColorButton();
             this.buttonExit = new DORDARIO.ECR.CsECRCV16.Controls.ColorButton();
@@ -151,18 +151,18 @@ namespace DORDARIO.ECR.ValdeMex
             this.labelDriveLetter.Text = "ドライブ文字(&D)";
             this.labelDriveLetter.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // labelRigistDataExplain
+            // labelRegistDataExplain
             // 
-            this.labelRigistDataExplain.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.labelRigistDataExplain.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.labelRigistDataExplain.ForeColor = System.Drawing.Color.Black;
-            this.labelRigistDataExplain.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelRigistDataExplain.Location = new System.Drawing.Point(71, 174);
-            this.labelRigistDataExplain.Name = "labelRigistDataExplain";
-            this.labelRigistDataExplain.Size = new System.Drawing.Size(626, 32);
-            this.labelRigistDataExplain.TabIndex = 4;
-            this.labelRigistDataExplain.Text = "売上データをHANJO会計サービスへ登録します。";
-            this.labelRigistDataExplain.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelRegistDataExplain.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.labelRegistDataExplain.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelRegistDataExplain.ForeColor = System.Drawing.Color.Black;
+            this.labelRegistDataExplain.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelRegistDataExplain.Location = new System.Drawing.Point(71, 174);
+            this.labelRegistDataExplain.Name = "labelRegistDataExplain";
+            this.labelRegistDataExplain.Size = new System.Drawing.Size(626, 32);
+            this.labelRegistDataExplain.TabIndex = 4;
+            this.labelRegistDataExplain.Text = "売上データをHANJO会計サービスへ登録します。";
+            this.labelRegistDataExplain.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // buttonDisplayHistory
             // 
@@ -329,7 +329,7 @@ namespace DORDARIO.ECR.ValdeMex
             this.Controls.Add(this.smoothingLabel1);
             this.Controls.Add(this.labelSettingFileExplain);
             this.Controls.Add(this.labelDriveLetter);
-            this.Controls.Add(this.labelRigistDataExplain);
+            this.Controls.Add(this.labelRegistDataExplain);
             this.Controls.Add(this.buttonDisplayHistory);
             this.Controls.Add(this.buttonLogin);
             this.Controls.Add(this.buttonExit);

@@ -34,7 +34,7 @@ namespace DORDARIO.ECR.ValdeMex
         private DORDARIO.ECR.CsECRCV16.Controls.ColorButton buttonLogin;
         private DORDARIO.ECR.CsECRCV16.Controls.ColorButton buttonDisplayHistory;
         private SmoothingLabel smoothingLabel1;
-        private SmoothingLabel labelRigistDataExplain;
+        private SmoothingLabel labelRegistDataExplain;
         private SmoothingLabel labelDriveLetter;
         private System.Windows.Forms.ComboBox comboBoxDriveLetter;
         private SmoothingLabel labelSettingFileExplain;
@@ -302,7 +302,7 @@ namespace DORDARIO.ECR.ValdeMex
         private void buttonExit_Click(object sender, EventArgs e)
         {
             //アプリ終了
-            EvveliaMainFrm.AppliactionClose();
+            EvveliaMainFrm.ApplicationClose();
         }
 
         private void linkTerms_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)

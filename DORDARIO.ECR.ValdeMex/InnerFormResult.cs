@@ -228,7 +228,7 @@ namespace DORDARIO.ECR.ValdeMex
 
         private void buttonExit_Click(object sender, EventArgs e)
         {
-            EvveliaMainFrm.AppliactionClose();
+            EvveliaMainFrm.ApplicationClose();
         }
 
         private void pictureEvveliaLogo_Click(object sender, EventArgs e)

@@ -170,7 +170,7 @@ namespace DORDARIO.ECR.ValdeMex
             }
 
             // 現金受け・現金払いはfunction.datから取得する
-            getChashReceiptPayment(_MachineType);
+            getCashReceiptPayment(_MachineType);
 
             //
             // 受け渡し前処理
@@ -305,7 +305,7 @@ namespace DORDARIO.ECR.ValdeMex
             }
         }
 
-        private void getChashReceiptPayment(string _MachineType)
+        private void getCashReceiptPayment(string _MachineType)
         {
             _CashReceipt = 0;
             _CashPayment = 0;

@@ -16,7 +16,7 @@ namespace DORDARIO.ECR.ValdeMex
     public class RegistHistoryFile
     {
         /** 言語エンコード */
-        private Encoding languageEncord = Encoding.GetEncoding("Shift_JIS");
+        private Encoding languageEncoding = Encoding.GetEncoding("Shift_JIS");
         /** 先頭識別子 */
         private string _preFix = "HK";
 
@@ -209,10 +209,10 @@ namespace DORDARIO.ECR.ValdeMex
             string sendHistoryPath = FolderInfo.GetSendHistoryPath();
 
             // 履歴ファイル名生成
-            string sendHisotryFileName = this._preFix + year + month + ".csv";
+            string sendHistoryFileName = this._preFix + year + month + ".csv";
 
             // 履歴ファイル保存パス
-            string sendHisotryFilePath = sendHistoryPath + sendHisotryFileName;
+            string sendHistoryFilePath = sendHistoryPath + sendHistoryFileName;
 
             // 履歴ファイル保存フォルダ確認
             try
@@ -228,15 +228,15 @@ namespace DORDARIO.ECR.ValdeMex
             }
 
             // 送信履歴CSV書込み
-            writeHistoryFileOfOneTransaction(sendHisotryFilePath, sendHisotryFileName, registInfo);
+            writeHistoryFileOfOneTransaction(sendHistoryFilePath, sendHistoryFileName, registInfo);
 
             //  書き出し済みリストに当月分なければ、ファイル読込み
             // 書き出し済みリスト確認
-            int idxHistoryCsv = this._historyFileNameArray.IndexOf(sendHisotryFileName);
+            int idxHistoryCsv = this._historyFileNameArray.IndexOf(sendHistoryFileName);
             if (idxHistoryCsv < 0)
             {
                 // 今月の書き出し済みリスト取得
-                List<RegistHistoryInfo> monthHistoryFile = readHistoryFileOfMonth(sendHisotryFilePath);
+                List<RegistHistoryInfo> monthHistoryFile = readHistoryFileOfMonth(sendHistoryFilePath);
                 if (monthHistoryFile == null)
                 {
                     // ファイルが存在しないはず
@@ -245,12 +245,12 @@ namespace DORDARIO.ECR.ValdeMex
 
                 // 書き出し済みリストに追加（読込んだファイルに今回の記録は含まれている）
                 this._historyCsvDataArray.Add(monthHistoryFile);
-                this._historyFileNameArray.Add(sendHisotryFileName);
+                this._historyFileNameArray.Add(sendHistoryFileName);
                 return;
             }
 
             // 書き出し済みリストからファイル取得
-            idxHistoryCsv = this._historyFileNameArray.IndexOf(sendHisotryFileName);
+            idxHistoryCsv = this._historyFileNameArray.IndexOf(sendHistoryFileName);
             if (idxHistoryCsv < 0)
             {
                 return;
@@ -281,26 +281,26 @@ namespace DORDARIO.ECR.ValdeMex
             }
 
             // 履歴ファイル名生成
-            string sendHisotryFileName = this._preFix + year + month + ".csv";
+            string sendHistoryFileName = this._preFix + year + month + ".csv";
 
             // 履歴ファイル保存パス
-            string sendHisotryFilePath = sendHistoryPath + sendHisotryFileName;
+            string sendHistoryFilePath = sendHistoryPath + sendHistoryFileName;
 
             // 履歴ファイル確認
-            if (!File.Exists(sendHisotryFilePath))
+            if (!File.Exists(sendHistoryFilePath))
             {
                 // 履歴ファイルなし
                 return false;
             }
 
             // 月リスト取得
-            List<RegistHistoryInfo> monthHistoryFile = readHistoryFileOfMonth(sendHisotryFilePath);
+            List<RegistHistoryInfo> monthHistoryFile = readHistoryFileOfMonth(sendHistoryFilePath);
 
             if (monthHistoryFile != null)
             {
                 // 履歴読込リストに追加
                 this._historyCsvDataArray.Add(monthHistoryFile);
-                this._historyFileNameArray.Add(sendHisotryFileName);
+                this._historyFileNameArray.Add(sendHistoryFileName);
             }
             else
             {
@@ -313,11 +313,11 @@ namespace DORDARIO.ECR.ValdeMex
         /// <summary>
         ///  月次リスト取得
         /// </summary>
-        private List<RegistHistoryInfo> readHistoryFileOfMonth(string sendHisotryFilePath)
+        private List<RegistHistoryInfo> readHistoryFileOfMonth(string sendHistoryFilePath)
         {
             List<RegistHistoryInfo> retList = new List<RegistHistoryInfo>();
 
-            using (TextFieldParser tfp = new TextFieldParser(sendHisotryFilePath, this.languageEncord))
+            using (TextFieldParser tfp = new TextFieldParser(sendHistoryFilePath, this.languageEncoding))
             {
                 if (tfp == null)
                 {
@@ -366,12 +366,12 @@ namespace DORDARIO.ECR.ValdeMex
         /// <summary>
         ///  送信履歴列書込み処理
         /// </summary>
-        private void writeColumn(StreamWriter textWriter, string columnData, bool lastCommna)
+        private void writeColumn(StreamWriter textWriter, string columnData, bool lastComma)
         {
             textWriter.Write("\"");
             textWriter.Write(columnData);
             textWriter.Write("\"");
-            if(lastCommna)
+            if(lastComma)
             {
                 textWriter.Write(",");
             }
@@ -380,9 +380,9 @@ namespace DORDARIO.ECR.ValdeMex
         /// <summary>
         ///  送信履歴ファイル書込み処理
         /// </summary>
-        private void writeHistoryFileOfOneTransaction(string sendHistoryFilePath, string sendHisotryFileName, RegistHistoryInfo registInfo)
+        private void writeHistoryFileOfOneTransaction(string sendHistoryFilePath, string sendHistoryFileName, RegistHistoryInfo registInfo)
         {
-            using (StreamWriter textWriter = new StreamWriter(sendHistoryFilePath, true, this.languageEncord))
+            using (StreamWriter textWriter = new StreamWriter(sendHistoryFilePath, true, this.languageEncoding))
             {
                 if (textWriter == null)
                 {

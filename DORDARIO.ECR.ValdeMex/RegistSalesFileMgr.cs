@@ -97,15 +97,15 @@ namespace DORDARIO.ECR.ValdeMex
             DirectoryInfo yearFolder = new DirectoryInfo(folderYear);
             DirectoryInfo[] monthFolders = yearFolder.GetDirectories();
             string yearText;
-            string monthTest;
+            string monthText;
             int monthVal;
             foreach (var month in monthFolders)
             {
                 yearText = month.Parent.Name;
-                monthTest = month.Name;
+                monthText = month.Name;
                 try
                 {
-                    monthVal = int.Parse(monthTest);
+                    monthVal = int.Parse(monthText);
                     if (monthVal < 1 || monthVal > 12)
                         continue;
                 }
@@ -114,7 +114,7 @@ namespace DORDARIO.ECR.ValdeMex
                     continue;
                 }
 
-                fileListOfMonth(month.FullName, yearText, monthTest);
+                fileListOfMonth(month.FullName, yearText, monthText);
                 if (_beAbort)
                     return;
             }

@@ -125,7 +125,7 @@ namespace DORDARIO.ECR.ValdeMex
         /// <summary>
         /// レジタイプごとに選択したレジ番号を書き込む
         /// </summary>
-        public static void SetECRNoOfECRTYpe(string ecrType, int ecrNo)
+        public static void SetECRNoOfECRType(string ecrType, int ecrNo)
         {
             StringBuilder hint = new StringBuilder(sizeBuffer);
             string section;
@@ -141,7 +141,7 @@ namespace DORDARIO.ECR.ValdeMex
         /// <summary>
         /// レジタイプごとに選択したレジ番号を読み込む
         /// </summary>
-        public static int GetECRNoOfECRTYpe(string ecrType)
+        public static int GetECRNoOfECRType(string ecrType)
         {
             StringBuilder hint = new StringBuilder(sizeBuffer);
             string section;

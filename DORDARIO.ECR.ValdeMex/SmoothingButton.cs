@@ -37,8 +37,8 @@ namespace DORDARIO.ECR.ValdeMex
 		/// </summary>
 		Color _pushedColor = Color.Empty;
 		Color _hoverColor = Color.Empty;
-		Color _foucusedColor = Color.Empty;
-		Color _desableColor = Color.Empty;
+		Color _focusedColor = Color.Empty;
+		Color _disableColor = Color.Empty;
 		Color _pushedLineColor = Color.Empty;
 		Color _edgeColor = Color.Empty;
 		Color _onCondColor = Color.Empty;
@@ -179,11 +179,11 @@ namespace DORDARIO.ECR.ValdeMex
 		{
 			get
 			{
-				return this._foucusedColor;
+				return this._focusedColor;
 			}
 			set
 			{
-				this._foucusedColor = value;
+				this._focusedColor = value;
 				Invalidate();
 			}
 		}
@@ -192,15 +192,15 @@ namespace DORDARIO.ECR.ValdeMex
 		[DefaultValue(typeof(Color), "Empty")]
 		[Description("無効のときの色")]
 		[Category("表示")]
-		public Color DesableColor
+		public Color DisableColor
 		{
 			get
 			{
-				return this._desableColor;
+				return this._disableColor;
 			}
 			set
 			{
-				this._desableColor = value;
+				this._disableColor = value;
 				Invalidate();
 			}
 		}
@@ -234,20 +234,20 @@ namespace DORDARIO.ECR.ValdeMex
 			if (this.BackColor != Color.Transparent)
 			{
 				brush = new SolidBrush(this.BackColor);
-				if (!this.Enabled && this._desableColor != Color.Empty)
+				if (!this.Enabled && this._disableColor != Color.Empty)
 				{
 					brush.Dispose();
-					brush = new SolidBrush(this._desableColor);
+					brush = new SolidBrush(this._disableColor);
 				}
 				else if (this.Pushed == true && this._pushedColor != Color.Empty)
 				{
 					brush.Dispose();
 					brush = new SolidBrush(this._pushedColor);
 				}
-				else if (this.Focused == true && this._foucusedColor != Color.Empty)
+				else if (this.Focused == true && this._focusedColor != Color.Empty)
 				{
 					brush.Dispose();
-					brush = new SolidBrush(this._foucusedColor);
+					brush = new SolidBrush(this._focusedColor);
 				}
 				else if (this._isMouseOver == true && this._hoverColor != Color.Empty)
 				{

@@ -200,7 +200,7 @@ public class RegistTests
         Card card = new Card().Model("TE400", 274).Report("TE400", "0006", "0001", Day);
         CV16MFCCS.AddNewMachineStoreInfo(1);
         CV16MFCCS.AddNewMachineStoreInfo(1);
-        RegisterInfomation.SetECRNoOfECRTYpe("TE400", 2);
+        RegisterInfomation.SetECRNoOfECRType("TE400", 2);
         EvveliaMainFrame main = SignedIn(card);
         int preselected = -1;
         bool found = false;
@@ -221,7 +221,7 @@ public class RegistTests
         }
         Assert.Equal(1, preselected);
         Assert.Equal(1, CV16MFCCS.GetActiveStoreNo());
-        Assert.Equal(1, RegisterInfomation.GetECRNoOfECRTYpe("TE400"));
+        Assert.Equal(1, RegisterInfomation.GetECRNoOfECRType("TE400"));
         main.Close();
     }
 

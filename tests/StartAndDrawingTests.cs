@@ -56,12 +56,12 @@ public class StartAndDrawingTests
         CV16MFCCS.AddNewMachineStoreInfo(1);
         RegisterInfomation.SetNextShowWnd(true);
         RegisterInfomation.SetDriveLetter("/media/card");
-        RegisterInfomation.SetECRNoOfECRTYpe("TE400", 3);
+        RegisterInfomation.SetECRNoOfECRType("TE400", 3);
         RegisterInfomation.SetFile092TimeStamp("20261201090000");
         Assert.True(RegisterInfomation.GetNextShowWnd());
         Assert.Equal("/media/card", RegisterInfomation.GetDriveLetter());
-        Assert.Equal(3, RegisterInfomation.GetECRNoOfECRTYpe("TE400"));
-        Assert.Equal(-1, RegisterInfomation.GetECRNoOfECRTYpe("TK400"));
+        Assert.Equal(3, RegisterInfomation.GetECRNoOfECRType("TE400"));
+        Assert.Equal(-1, RegisterInfomation.GetECRNoOfECRType("TK400"));
         Assert.Equal("20261201090000", RegisterInfomation.GetFile092TimeStamp());
         RegisterInfomation.SetNextShowWnd(false);
         Assert.False(RegisterInfomation.GetNextShowWnd());
