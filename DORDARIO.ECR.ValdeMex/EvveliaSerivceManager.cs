@@ -68,11 +68,10 @@ namespace DORDARIO.ECR.ValdeMex
 
 		private void readSysInfo()
 		{
-			uint nRet;
 			StringBuilder sbuf = new StringBuilder(sizeBuffer);
 			string strCommonIni = FolderInfo.GetSystemIniFileName();
 
-			nRet = FolderInfo.GetPrivateProfileString(
+			FolderInfo.GetPrivateProfileString(
 				"SYSINFO",
 				"EvveliaServer",
 				"",
@@ -82,7 +81,7 @@ namespace DORDARIO.ECR.ValdeMex
 			);
 			this.strEvveliaServer = sbuf.ToString();
 			strEvveliaServerForCallback = this.strEvveliaServer;
-			nRet = FolderInfo.GetPrivateProfileString(
+			FolderInfo.GetPrivateProfileString(
 				"SYSINFO",
 				"ULogin",
 				"",
@@ -91,7 +90,7 @@ namespace DORDARIO.ECR.ValdeMex
 				strCommonIni
 			);
 			this.strLoginURI = sbuf.ToString();
-			nRet = FolderInfo.GetPrivateProfileString(
+			FolderInfo.GetPrivateProfileString(
 				"SYSINFO",
 				"ULogout",
 				"",
@@ -100,7 +99,7 @@ namespace DORDARIO.ECR.ValdeMex
 				strCommonIni
 			);
 			this.strLogoutURI = sbuf.ToString();
-			nRet = FolderInfo.GetPrivateProfileString(
+			FolderInfo.GetPrivateProfileString(
 				"SYSINFO",
 				"URegSales",
 				"",
@@ -109,7 +108,7 @@ namespace DORDARIO.ECR.ValdeMex
 				strCommonIni
 			);
 			this.strRegSalesURI = sbuf.ToString();
-			nRet = FolderInfo.GetPrivateProfileString(
+			FolderInfo.GetPrivateProfileString(
 				"SYSINFO",
 				"SCertificate",
 				"0",
@@ -120,7 +119,7 @@ namespace DORDARIO.ECR.ValdeMex
 			string strWork;
 			strWork = sbuf.ToString();
 			this.serverCertificateFlag = int.Parse(strWork);
-			nRet = FolderInfo.GetPrivateProfileString(
+			FolderInfo.GetPrivateProfileString(
 				"SYSINFO",
 				"ProxyServer",
 				"",

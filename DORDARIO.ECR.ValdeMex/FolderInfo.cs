@@ -147,7 +147,7 @@ namespace DORDARIO.ECR.ValdeMex
             stringPath = folderPath.ToString();
             stringPath += _evveliaKaikei + _evveliaECRInfoFile;
 
-            CheckEcrEvvelia(stringPath.ToString());
+            CheckEcrEvvelia(stringPath);
 
             return stringPath;
         }
@@ -408,8 +408,8 @@ namespace DORDARIO.ECR.ValdeMex
                 char strWk2 = inStr[i + 1];
                 string convStr = strWk1.ToString() + strWk2.ToString();
 
-                outByte[i / 2] = Convert.ToByte(byte.Parse(
-                    convStr, System.Globalization.NumberStyles.HexNumber));
+                outByte[i / 2] = byte.Parse(
+                    convStr, System.Globalization.NumberStyles.HexNumber);
             }
 
             return outByte;
@@ -421,7 +421,6 @@ namespace DORDARIO.ECR.ValdeMex
         {
 
             StringBuilder valueBuffer = new StringBuilder(sizeBuffer);
-            string path = GetUserInfoFileName();
             UInt32 ret = 0;
 
             // keyText is the section name and valueText the key name, and the read goes to
@@ -447,14 +446,12 @@ namespace DORDARIO.ECR.ValdeMex
             string keyText, string valueText, string iniFile, string setValue)
         {
 
-            StringBuilder valueBuffer = new StringBuilder(sizeBuffer);
-            string path = GetUserInfoFileName();
             UInt32 ret = 0;
 
             // The INI gets only Base64 ciphertext; if encryption fails, an empty string is
             // written. The method returns the plain value's length, whatever
             // WritePrivateProfileString reported.
-            string sEncryptString = FolderInfo.EncryptTextData(setValue); ;
+            string sEncryptString = FolderInfo.EncryptTextData(setValue);
             ret = WritePrivateProfileString(keyText, valueText, sEncryptString, iniFile);
             ret = (uint)(setValue.Length);
             return ret;

@@ -164,7 +164,7 @@ namespace DORDARIO.ECR.ValdeMex
                         if ((strLen - IntegerLength) > 0)
                         {
                             string sourceStr = trimedStr;
-                            trimedStr = sourceStr.Remove(0, (int)(strLen - IntegerLength));
+                            trimedStr = sourceStr.Remove(0, strLen - IntegerLength);
                             textstr = trimedStr;
                         }
                         else
@@ -183,7 +183,7 @@ namespace DORDARIO.ECR.ValdeMex
                         if ((strLen - IntegerLength) > 0)
                         {
                             string sourceStr = keisuubu;
-                            string trimedStr = sourceStr.Remove(0, (int)(strLen - IntegerLength));
+                            string trimedStr = sourceStr.Remove(0, strLen - IntegerLength);
                             textstr = trimedStr + shosuubu;
                         }
                         else

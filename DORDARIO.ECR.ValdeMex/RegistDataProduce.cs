@@ -75,8 +75,6 @@ namespace DORDARIO.ECR.ValdeMex
             _registInfo = registInfo;
             _MachineType = ecrIndentName;
 
-            string FileName;
-            FileName = System.IO.Path.GetFileName(Z001FName);
             string FileDir = System.IO.Path.GetDirectoryName(Z001FName);
             //Z002の対象フルパスを作る
             _Z002FileName = FileDir +@"\"+ registInfo.Z002FName;
@@ -117,8 +115,6 @@ namespace DORDARIO.ECR.ValdeMex
                     tfp.HasFieldsEnclosedInQuotes = true;
                     //空行がTrimStrningで文字列になった場合、エラーとなる。これを防ぐオプション
                     tfp.TrimWhiteSpace = false;
-
-                    RegistHistoryFile.RegistHistoryInfo registInfo = new RegistHistoryFile.RegistHistoryInfo(); ;
 
                     //先頭行（ヘッダー行）を読み飛ばす
                     int i = 0;
@@ -351,8 +347,6 @@ namespace DORDARIO.ECR.ValdeMex
                     tfp.HasFieldsEnclosedInQuotes = true;
                     //空行がTrimStrningで文字列になった場合、エラーとなる。これを防ぐオプション
                     tfp.TrimWhiteSpace = false;
-
-                    RegistHistoryFile.RegistHistoryInfo registInfo = new RegistHistoryFile.RegistHistoryInfo(); ;
 
                     //先頭行（ヘッダー行）を読み飛ばす
                     int i = 0;

@@ -13,7 +13,6 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetNextShowWnd(bool nextShowSwitch)
         {
-            StringBuilder hint = new StringBuilder(sizeBuffer);
             string section;
             string stampString = "";
 
@@ -61,7 +60,6 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetFile092TimeStamp(string timeStamp)
         {
-            StringBuilder hint = new StringBuilder(sizeBuffer);
             string section;
             
             section = FolderInfo.GetEcrEvveliaInfoPath();
@@ -94,7 +92,6 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetDriveLetter(string driveLetter)
         {
-            StringBuilder hint = new StringBuilder(sizeBuffer);
             string section;
 
             section = FolderInfo.GetSystemIniFileName();
@@ -127,7 +124,6 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetECRNoOfECRType(string ecrType, int ecrNo)
         {
-            StringBuilder hint = new StringBuilder(sizeBuffer);
             string section;
 
             section = FolderInfo.GetSystemIniFileName();

@@ -82,8 +82,6 @@ namespace DORDARIO.ECR.ValdeMex
                 {
                     Size sizImage = _imageDataNormal.Size;
                     Graphics gdiImage = this.CreateGraphics();
-                    float fImageDPIX = gdiImage.DpiX;
-                    float fImageDPIY = gdiImage.DpiY;
                     Size sizButton = new Size();
                     // For example, a 100x40 image at 120 DPI gives a height of 120/96*40 = 50.
                     sizButton.Height = (int)(gdiImage.DpiY/_baseDPIX*sizImage.Height);
@@ -222,8 +220,6 @@ namespace DORDARIO.ECR.ValdeMex
             {
                 Size sizImage = _imageDataNormal.Size;
                 Graphics gdiImage = this.CreateGraphics();
-                float fImageDPIX = gdiImage.DpiX;
-                float fImageDPIY = gdiImage.DpiY;
                 Size sizButton = new Size();
                 sizButton.Height = (int)(gdiImage.DpiY / _baseDPIX * sizImage.Height);
                 sizButton.Width = (int)(sizButton.Height * sizImage.Width / (float)sizImage.Height);

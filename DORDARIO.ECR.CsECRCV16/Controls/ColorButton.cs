@@ -129,7 +129,6 @@ namespace DORDARIO.ECR.CsECRCV16.Controls
                         this.ClientRectangle.Width,
                         this.ClientRectangle.Height)
                     );
-                ;
 
                 IntPtr hDC = tmpGraphics.GetHdc();
                 CmnClsCS.RECT rect = new CmnClsCS.RECT(this.ClientRectangle);

@@ -70,7 +70,6 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
             string tabName = tbControl.TabPages[e.Index].Text;
             Rectangle tabRect = e.Bounds;
 
-            int cnt = 0;
             Brush backBrush;
             Brush foreBrush = Brushes.Black;
 
@@ -85,7 +84,6 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
             {
                 Color lightGreen = CmnUtility.GetToolsColorData(EnumColorName.eLightGreen_TabNoSelected);     // DCECC3
                 backBrush = new SolidBrush(lightGreen);
-                cnt++;
             }
 
             //ディセーブルの時だけ個別に色を変える
