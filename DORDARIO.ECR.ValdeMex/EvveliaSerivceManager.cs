@@ -202,16 +202,6 @@ namespace DORDARIO.ECR.ValdeMex
 			{
 				FolderInfo.SetUserInfo("LOGIN", "ProxyUser", strUserCommonIni, this.strProxyUser);
 				FolderInfo.SetUserInfo("LOGIN", "ProxyPass", strUserCommonIni, this.strProxyPass);
-			} 
-			if (this.strProxyUser.Length == 0)
-			{
-				FolderInfo.SetUserInfo("LOGIN", "ProxyUser", strUserCommonIni, "");
-				FolderInfo.SetUserInfo("LOGIN", "ProxyPass", strUserCommonIni, "");
-			}
-			else
-			{
-				FolderInfo.SetUserInfo("LOGIN", "ProxyUser", strUserCommonIni, this.strProxyUser);
-				FolderInfo.SetUserInfo("LOGIN", "ProxyPass", strUserCommonIni, this.strProxyPass);
 			}
 		}
 
