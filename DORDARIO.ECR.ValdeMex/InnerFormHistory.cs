@@ -299,90 +299,61 @@ namespace DORDARIO.ECR.ValdeMex
                 String mm2 = string.Format("{0:D2}", mm);
 
                 // 登録データファイルを開く
-                RegistHistoryFile registHistoryFile = null;
-                if(registHistoryFile == null)
-                {
-                     registHistoryFile = new RegistHistoryFile();
-                }
+                RegistHistoryFile registHistoryFile = new RegistHistoryFile();
 
                 Int32 normalEndCount = 0;
                 Int32 warningEndCount = 0;
                 Int32 errorEndCount = 0;
 
-                if (registHistoryFile != null)
+                // 登録履歴の取得
+                List<RegistHistoryFile.RegistHistoryInfo> historyList = registHistoryFile.GetHistoryList(yyyy2, mm2);
+                if (historyList == null)
                 {
-                    // 登録履歴の取得
-                    List<RegistHistoryFile.RegistHistoryInfo> historyList = registHistoryFile.GetHistoryList(yyyy2, mm2);
-                    if (historyList == null)
-                    {
-                        EndUpdate(this.textBoxResultRegistEvvelia);
-                        return;
-                    }
-
-                    DateTime headerDispDateTime = new DateTime(Int32.Parse(yyyy2), Int32.Parse(mm2), 1);
-                    String displayFormat_YYYYMM = EvveliaResourceMgr.GetResString("DisplayFormat_YYYYMM");
-                    String headerDispDateTimeText = headerDispDateTime.ToString(displayFormat_YYYYMM);
-
-                    textBoxResultRegistEvvelia.AppendText(headerDispDateTimeText + "\r\n");
-
-                    foreach (RegistHistoryFile.RegistHistoryInfo history in historyList)
-                    {
-                        String ZDateTime = EvveliaResourceMgr.GetResString("DisplayFormat_ZDateTime");
-                        String ZCounter = EvveliaResourceMgr.GetResString("DisplayFormat_ZCounter");
-                        String MachineNo = EvveliaResourceMgr.GetResString("DisplayFormat_MachineNo");
-                        // 先頭のtab+日時１行(月次精算日,日次精算日,締め精算日,売上集計日,発行日)
-                        String historyDispLine = "\t" + ZDateTime + history.dateText + " " + history.timeText
-                                                      + ZCounter + history.zCounter + MachineNo + history.machineNo;
-
-                        // 戻りコード
-                        String returnCodeMessage = "";
-                        EvveliaResourceMgr.GetResultMessage(history, 
-                            ref returnCodeMessage, ref errorEndCount, ref warningEndCount, ref normalEndCount);
-                        historyDispLine += returnCodeMessage;
-
-                        textBoxResultRegistEvvelia.AppendText(historyDispLine + "\r\n");
-                    }
+                    EndUpdate(this.textBoxResultRegistEvvelia);
+                    return;
                 }
 
-                {
-                    string resultCount = "";
-                    {
-                        String commaSign = EvveliaResourceMgr.GetResString("CommaSign");              // ","
-                        {
-                            String colonSign = EvveliaResourceMgr.GetResString("ColonSign");          // ":"
-                            {
-                                String countText = EvveliaResourceMgr.GetResString("CountText");      // "件"
-                                {
-                                    String endNormal = EvveliaResourceMgr.GetResString("EndNormal");      //"正常"
-                                    {
-                                        String endWarning = EvveliaResourceMgr.GetResString("EndWarning");    //"警告"
-                                        {
-                                            String endError = EvveliaResourceMgr.GetResString("EndError");        //"エラー"
-                                            {
-                                                String normalEndCountText = normalEndCount.ToString("D");
-                                                {
-                                                    String warningEndCountText = warningEndCount.ToString("D");
-                                                    {
-                                                        String errorEndCountText = errorEndCount.ToString("D");
-                                                        {
-                                                            String EndSignText = EvveliaResourceMgr.GetResString("EndSignText");      // " --- "
-                                                            resultCount = endNormal + colonSign + normalEndCountText + countText + commaSign;
-                                                            resultCount += endWarning + colonSign + warningEndCountText + countText + commaSign;
-                                                            resultCount += endError + colonSign + errorEndCountText + countText;
+                DateTime headerDispDateTime = new DateTime(yyyy, mm, 1);
+                String displayFormat_YYYYMM = EvveliaResourceMgr.GetResString("DisplayFormat_YYYYMM");
+                String headerDispDateTimeText = headerDispDateTime.ToString(displayFormat_YYYYMM);
 
-                                                            textBoxResultRegistEvvelia.AppendText("\r\n" + EndSignText + " " + resultCount + " " + EndSignText + "\r\n");
-                                                            EndUpdate(this.textBoxResultRegistEvvelia);
-                                                        }
-                                                    }
-                                                }
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
+                textBoxResultRegistEvvelia.AppendText(headerDispDateTimeText + "\r\n");
+
+                foreach (RegistHistoryFile.RegistHistoryInfo history in historyList)
+                {
+                    String ZDateTime = EvveliaResourceMgr.GetResString("DisplayFormat_ZDateTime");
+                    String ZCounter = EvveliaResourceMgr.GetResString("DisplayFormat_ZCounter");
+                    String MachineNo = EvveliaResourceMgr.GetResString("DisplayFormat_MachineNo");
+                    // 先頭のtab+日時１行(月次精算日,日次精算日,締め精算日,売上集計日,発行日)
+                    String historyDispLine = "\t" + ZDateTime + history.dateText + " " + history.timeText
+                                                  + ZCounter + history.zCounter + MachineNo + history.machineNo;
+
+                    // 戻りコード
+                    String returnCodeMessage = "";
+                    EvveliaResourceMgr.GetResultMessage(history, 
+                        ref returnCodeMessage, ref errorEndCount, ref warningEndCount, ref normalEndCount);
+                    historyDispLine += returnCodeMessage;
+
+                    textBoxResultRegistEvvelia.AppendText(historyDispLine + "\r\n");
                 }
+
+                string resultCount = "";
+                String commaSign = EvveliaResourceMgr.GetResString("CommaSign");              // ","
+                String colonSign = EvveliaResourceMgr.GetResString("ColonSign");          // ":"
+                String countText = EvveliaResourceMgr.GetResString("CountText");      // "件"
+                String endNormal = EvveliaResourceMgr.GetResString("EndNormal");      //"正常"
+                String endWarning = EvveliaResourceMgr.GetResString("EndWarning");    //"警告"
+                String endError = EvveliaResourceMgr.GetResString("EndError");        //"エラー"
+                String normalEndCountText = normalEndCount.ToString("D");
+                String warningEndCountText = warningEndCount.ToString("D");
+                String errorEndCountText = errorEndCount.ToString("D");
+                String EndSignText = EvveliaResourceMgr.GetResString("EndSignText");      // " --- "
+                resultCount = endNormal + colonSign + normalEndCountText + countText + commaSign;
+                resultCount += endWarning + colonSign + warningEndCountText + countText + commaSign;
+                resultCount += endError + colonSign + errorEndCountText + countText;
+
+                textBoxResultRegistEvvelia.AppendText("\r\n" + EndSignText + " " + resultCount + " " + EndSignText + "\r\n");
+                EndUpdate(this.textBoxResultRegistEvvelia);
             }
             catch (SystemException ex)
             {
