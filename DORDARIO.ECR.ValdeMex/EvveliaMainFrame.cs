@@ -8,11 +8,6 @@
  * pick one entry per machine type, and hands the entries over one at a time. A non-null cookie
  * container marks an open web session and guards every login and logout path.
  */
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Text;
-
 namespace DORDARIO.ECR.ValdeMex
 {
     using System;

@@ -156,10 +156,10 @@ namespace DORDARIO.ECR.ValdeMex {
 			EvveliaMainFrm.ApplicationClose();
 		}
 
-//
-// 破棄
-//
-protected override void Dispose(bool disposing) {
+		//
+		// 破棄
+		//
+		protected override void Dispose(bool disposing) {
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
