@@ -417,17 +417,16 @@ namespace DORDARIO.ECR.ValdeMex
 
         // マルチロジン用ユーザ定義値の取得
         static public uint GetUserInfo(
-            string keyText, string valueText, string defaultString, string iniFile, ref string getValue)
+            string sectionName, string keyName, string defaultString, string iniFile, ref string getValue)
         {
 
             StringBuilder valueBuffer = new StringBuilder(sizeBuffer);
             UInt32 ret = 0;
 
-            // keyText is the section name and valueText the key name, and the read goes to
-            // iniFile. A missing entry yields defaultString, which then goes through decryption
+            // The entry is read from iniFile. A missing entry yields defaultString, which then goes through decryption
             // like stored text.
             ret = GetPrivateProfileString(
-                keyText, valueText, defaultString, valueBuffer, (uint)(valueBuffer.Capacity), iniFile);
+                sectionName, keyName, defaultString, valueBuffer, (uint)(valueBuffer.Capacity), iniFile);
 
             string sRetValue = valueBuffer.ToString();
             getValue = FolderInfo.DecryptTextData(sRetValue);
@@ -443,7 +442,7 @@ namespace DORDARIO.ECR.ValdeMex
 
         // マルチロジン ユーザ定義値の記録
         static public uint SetUserInfo(
-            string keyText, string valueText, string iniFile, string setValue)
+            string sectionName, string keyName, string iniFile, string setValue)
         {
 
             UInt32 ret = 0;
@@ -452,7 +451,7 @@ namespace DORDARIO.ECR.ValdeMex
             // written. The method returns the plain value's length, whatever
             // WritePrivateProfileString reported.
             string sEncryptString = FolderInfo.EncryptTextData(setValue);
-            ret = WritePrivateProfileString(keyText, valueText, sEncryptString, iniFile);
+            ret = WritePrivateProfileString(sectionName, keyName, sEncryptString, iniFile);
             ret = (uint)(setValue.Length);
             return ret;
         }

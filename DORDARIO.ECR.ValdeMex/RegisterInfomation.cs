@@ -1,5 +1,4 @@
 using System.Text;
-using DORDARIO.ECR.ValdeMex;
 
 namespace DORDARIO.ECR.ValdeMex
 {
@@ -13,10 +12,10 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetNextShowWnd(bool nextShowSwitch)
         {
-            string section;
+            string iniFileName;
             string stampString = "";
 
-            section = FolderInfo.GetSystemIniFileName();
+            iniFileName = FolderInfo.GetSystemIniFileName();
 
             if (nextShowSwitch)
             {
@@ -27,7 +26,7 @@ namespace DORDARIO.ECR.ValdeMex
                 stampString = "0";
             }
 
-            FolderInfo.WritePrivateProfileString("SETTING", "ShowNextRegInfoWnd", stampString, section);
+            FolderInfo.WritePrivateProfileString("SETTING", "ShowNextRegInfoWnd", stampString, iniFileName);
         }
 
         /// <summary>
@@ -36,10 +35,10 @@ namespace DORDARIO.ECR.ValdeMex
         public static bool GetNextShowWnd()
         {
             StringBuilder hint = new StringBuilder(sizeBuffer);
-            string section;
+            string iniFileName;
 
-            section = FolderInfo.GetSystemIniFileName();
-            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", "ShowNextRegInfoWnd", "", hint, (uint)hint.Capacity, section);
+            iniFileName = FolderInfo.GetSystemIniFileName();
+            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", "ShowNextRegInfoWnd", "", hint, (uint)hint.Capacity, iniFileName);
 
             if (nRet <= 0)
             {
@@ -60,10 +59,10 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetFile092TimeStamp(string timeStamp)
         {
-            string section;
+            string iniFileName;
             
-            section = FolderInfo.GetEcrEvveliaInfoPath();
-            FolderInfo.WritePrivateProfileString("SETTING", "File092TimeStamp", timeStamp, section);
+            iniFileName = FolderInfo.GetEcrEvveliaInfoPath();
+            FolderInfo.WritePrivateProfileString("SETTING", "File092TimeStamp", timeStamp, iniFileName);
         }
 
         /// <summary>
@@ -72,10 +71,10 @@ namespace DORDARIO.ECR.ValdeMex
         public static string GetFile092TimeStamp()
         {
             StringBuilder hint = new StringBuilder(sizeBuffer);
-            string section;
+            string iniFileName;
 
-            section = FolderInfo.GetEcrEvveliaInfoPath();
-            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", "File092TimeStamp", "", hint, (uint)hint.Capacity, section);
+            iniFileName = FolderInfo.GetEcrEvveliaInfoPath();
+            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", "File092TimeStamp", "", hint, (uint)hint.Capacity, iniFileName);
 
             if (nRet <= 0)
             {
@@ -92,10 +91,10 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetDriveLetter(string driveLetter)
         {
-            string section;
+            string iniFileName;
 
-            section = FolderInfo.GetSystemIniFileName();
-            FolderInfo.WritePrivateProfileString("SETTING", "DriveLetter", driveLetter, section);
+            iniFileName = FolderInfo.GetSystemIniFileName();
+            FolderInfo.WritePrivateProfileString("SETTING", "DriveLetter", driveLetter, iniFileName);
         }
 
         /// <summary>
@@ -104,10 +103,10 @@ namespace DORDARIO.ECR.ValdeMex
         public static string GetDriveLetter()
         {
             StringBuilder hint = new StringBuilder(sizeBuffer);
-            string section;
+            string iniFileName;
 
-            section = FolderInfo.GetSystemIniFileName();
-            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", "DriveLetter", "", hint, (uint)hint.Capacity, section);
+            iniFileName = FolderInfo.GetSystemIniFileName();
+            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", "DriveLetter", "", hint, (uint)hint.Capacity, iniFileName);
 
             if (nRet <= 0)
             {
@@ -124,14 +123,14 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         public static void SetECRNoOfECRType(string ecrType, int ecrNo)
         {
-            string section;
+            string iniFileName;
 
-            section = FolderInfo.GetSystemIniFileName();
+            iniFileName = FolderInfo.GetSystemIniFileName();
 
             string key = "SelectECRNo" + ecrType;
             string value = ecrNo.ToString();
 
-            FolderInfo.WritePrivateProfileString("SETTING", key, value, section);
+            FolderInfo.WritePrivateProfileString("SETTING", key, value, iniFileName);
         }
 
         /// <summary>
@@ -140,13 +139,13 @@ namespace DORDARIO.ECR.ValdeMex
         public static int GetECRNoOfECRType(string ecrType)
         {
             StringBuilder hint = new StringBuilder(sizeBuffer);
-            string section;
+            string iniFileName;
 
-            section = FolderInfo.GetSystemIniFileName();
+            iniFileName = FolderInfo.GetSystemIniFileName();
             string key = "SelectECRNo" + ecrType;
 
             int ecrNo = -1;
-            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", key, "", hint, (uint)hint.Capacity, section);
+            uint nRet = FolderInfo.GetPrivateProfileString("SETTING", key, "", hint, (uint)hint.Capacity, iniFileName);
 
             if (nRet <= 0)
             {
