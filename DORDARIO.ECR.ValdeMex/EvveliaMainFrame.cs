@@ -786,7 +786,7 @@ namespace DORDARIO.ECR.ValdeMex
             /// Machine type; selectDuplicateRegister groups entries that share it.
             /// </summary>
             public int machineType;
-            public string machineIndentName;
+            public string machineIdentName;
             public string machineViewName;
             public string storeName;
             /// <summary>
@@ -828,7 +828,7 @@ namespace DORDARIO.ECR.ValdeMex
                 if (info1.machineType != info2.machineType)
                     return false;
 
-                if (info1.machineIndentName != info2.machineIndentName)
+                if (info1.machineIdentName != info2.machineIdentName)
                     return false;
 
                 if (info1.machineViewName != info2.machineViewName)
@@ -1021,24 +1021,24 @@ namespace DORDARIO.ECR.ValdeMex
             {
                 int index = 0;
                 int machineType = 0;
-                StringBuilder szMachineIndentName = new StringBuilder(CV16MFCCS.MAX_PATH);
+                StringBuilder szMachineIdentName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szStoreName = new StringBuilder(CV16MFCCS.MAX_PATH);
 
                 CV16MFCCS.GetRegisterInfoFromIndex(
                             i,
                             ref index,
-                            szMachineIndentName,
+                            szMachineIdentName,
                             szStoreName,
                             ref machineType);
 
-                string machineIndentName = szMachineIndentName.ToString();
+                string machineIdentName = szMachineIdentName.ToString();
 
                 StringBuilder szReportPath = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szReportFilePath = new StringBuilder(CV16MFCCS.MAX_PATH);
                 // Fills both the folder to search and the specific report file to check, each
                 // built from DriveLetter.
                 CV16MFCCS.GetXZSDFolderPathFromSDCard(
-                    machineIndentName,
+                    machineIdentName,
                     DriveLetter,
                     szReportPath,
                     szReportFilePath);
@@ -1180,7 +1180,7 @@ namespace DORDARIO.ECR.ValdeMex
                 // pathIndex is passed by ref, so GetRegisterInfoOfStore can change it; the value
                 // it returns becomes info.index.
                 int pathIndex = i;
-                StringBuilder szMachineIndentName = new StringBuilder(CV16MFCCS.MAX_PATH);
+                StringBuilder szMachineIdentName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szMachineViewName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szStoreName = new StringBuilder(CV16MFCCS.MAX_PATH);
 
@@ -1192,7 +1192,7 @@ namespace DORDARIO.ECR.ValdeMex
                                                 ref pathIndex,
                                                 ref info.storeNo,
                                                 ref info.machineType,
-                                                szMachineIndentName,
+                                                szMachineIdentName,
                                                 szMachineViewName,
                                                 szStoreName);
 
@@ -1211,7 +1211,7 @@ namespace DORDARIO.ECR.ValdeMex
                 if (isExist)
                 {
                     info.index = pathIndex;
-                    info.machineIndentName = szMachineIndentName.ToString();
+                    info.machineIdentName = szMachineIdentName.ToString();
                     info.machineViewName = szMachineViewName.ToString();
                     info.storeName = szStoreName.ToString();
 
@@ -1231,7 +1231,7 @@ namespace DORDARIO.ECR.ValdeMex
 
                     // The program file is checked against the store number and the register's
                     // machine name; stores that fail are dropped without a message.
-                    bool isMatch = CV16MFCCS.IsMacthMachineOfPGM(info.storeNo, info.machineIndentName, info.autoPgmFolder);
+                    bool isMatch = CV16MFCCS.IsMacthMachineOfPGM(info.storeNo, info.machineIdentName, info.autoPgmFolder);
                     if (isMatch)
                     {
                         _ecrInfoList.Add(info);
@@ -1260,7 +1260,7 @@ namespace DORDARIO.ECR.ValdeMex
                 ECRInfo info = new ECRInfo();
 
                 int index = pathIndex;
-                StringBuilder szMachineIndentName = new StringBuilder(CV16MFCCS.MAX_PATH);
+                StringBuilder szMachineIdentName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szMachineViewName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder szStoreName = new StringBuilder(CV16MFCCS.MAX_PATH);
 
@@ -1271,7 +1271,7 @@ namespace DORDARIO.ECR.ValdeMex
                                                 ref index,
                                                 ref info.storeNo,
                                                 ref info.machineType,
-                                                szMachineIndentName,
+                                                szMachineIdentName,
                                                 szMachineViewName,
                                                 szStoreName);
 

@@ -91,14 +91,14 @@ namespace DORDARIO.ECR.ValdeMex
                 _ecrInfos.Add(ecrInfo);
 
                 int iIndex = n;
-                StringBuilder strMachineIndentName = new StringBuilder(CV16MFCCS.MAX_PATH);
+                StringBuilder strMachineIdentName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder strMachineViewName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 StringBuilder strStoreName = new StringBuilder(CV16MFCCS.MAX_PATH);
                 string driveLetter = "";
-                CV16MFCCS.GetRegisterInfoOfStore(Handle, driveLetter, ref iIndex, ref ecrInfo.storeNo, ref ecrInfo.machineType, strMachineIndentName, strMachineViewName, strStoreName);
+                CV16MFCCS.GetRegisterInfoOfStore(Handle, driveLetter, ref iIndex, ref ecrInfo.storeNo, ref ecrInfo.machineType, strMachineIdentName, strMachineViewName, strStoreName);
 
                 ecrInfo.index = iIndex;
-                ecrInfo.machineIndentName = strMachineIndentName.ToString();
+                ecrInfo.machineIdentName = strMachineIdentName.ToString();
                 ecrInfo.machineViewName = strMachineViewName.ToString();
                 ecrInfo.storeName = strStoreName.ToString();
 

@@ -108,12 +108,12 @@ namespace DORDARIO.ECR.ValdeMex
                 int index = -1; 
                 int storeNo = -1;
                 int machineType = -1;
-                StringBuilder machineIndentName = new StringBuilder(sizeBuffer);
+                StringBuilder machineIdentName = new StringBuilder(sizeBuffer);
                 StringBuilder machineViewName = new StringBuilder(sizeBuffer);
                 StringBuilder storeName = new StringBuilder(sizeBuffer);
 
                 bool result = CV16MFCCS.GetRegisterInfoOfStore(
-                    this.Handle, defaultDriveLetter, ref index, ref storeNo, ref machineType, machineIndentName, machineViewName, storeName);
+                    this.Handle, defaultDriveLetter, ref index, ref storeNo, ref machineType, machineIdentName, machineViewName, storeName);
 
                 if (result == true)
                 {

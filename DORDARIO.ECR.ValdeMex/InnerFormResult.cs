@@ -61,11 +61,11 @@ namespace DORDARIO.ECR.ValdeMex
             int index = -1;
             int storeNo = -1;
             int machineType = -1;
-            StringBuilder machineIndentName = new StringBuilder(CV16MFCCS.MAX_PATH);
+            StringBuilder machineIdentName = new StringBuilder(CV16MFCCS.MAX_PATH);
             StringBuilder machineViewName = new StringBuilder(CV16MFCCS.MAX_PATH);
             StringBuilder storeName = new StringBuilder(CV16MFCCS.MAX_PATH);
             CV16MFCCS.GetRegisterInfoOfStore(this.Handle, driveLetter, ref index, ref storeNo, ref machineType,
-                machineIndentName, machineViewName, storeName);
+                machineIdentName, machineViewName, storeName);
             this.labelECRName.Text = storeName.ToString();
             this.labelECRType.Text = machineViewName.ToString();
 
@@ -119,7 +119,7 @@ namespace DORDARIO.ECR.ValdeMex
 
             CV16MFCCS.ImportSDCardDataFromValdeMex(this.Handle, driveLetter);
 
-            _registSalesFileMgr = new RegistSalesFileMgr(EvveliaMainFrm, _loginMgr, machineIndentName.ToString());
+            _registSalesFileMgr = new RegistSalesFileMgr(EvveliaMainFrm, _loginMgr, machineIdentName.ToString());
             _registSalesFileMgr.driveLetter = driveLetter;
             _registSalesFileMgr.dwTaxRate1 = EvveliaMainFrm.dwTaxRate1;
             _registSalesFileMgr.dwTaxRate2 = EvveliaMainFrm.dwTaxRate2;

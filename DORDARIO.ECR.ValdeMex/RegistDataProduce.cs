@@ -68,12 +68,12 @@ namespace DORDARIO.ECR.ValdeMex
         /// </summary>
         /// <param name="Z001FName">Z001の対象ファイル名(フルパス)</param>
         /// <param name="registInfo">合計報告書情報</param>
-        /// <param name="ecrIndentName">機種ごとの識別名</param>
-        public RegistDataProduce(string Z001FName, RegistHistoryFile.RegistHistoryInfo registInfo, string ecrIndentName)
+        /// <param name="ecrIdentName">機種ごとの識別名</param>
+        public RegistDataProduce(string Z001FName, RegistHistoryFile.RegistHistoryInfo registInfo, string ecrIdentName)
         {
             _Z001FileName = Z001FName;
             _registInfo = registInfo;
-            _MachineType = ecrIndentName;
+            _MachineType = ecrIdentName;
 
             string FileDir = System.IO.Path.GetDirectoryName(Z001FName);
             //Z002の対象フルパスを作る

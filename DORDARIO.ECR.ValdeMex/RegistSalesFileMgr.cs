@@ -45,11 +45,11 @@ namespace DORDARIO.ECR.ValdeMex
         /// <summary>
         /// "ReceiptTransactions_検証機リリース用_20210324"で追加．POS機の識別名
         /// </summary>
-        private string _ecrIndentName = "";
+        private string _ecrIdentName = "";
 
-        public RegistSalesFileMgr(EvveliaMainFrame mainFrame, EvveliaSerivceManager evveliaSrvMgr, string ecrIndentName)
+        public RegistSalesFileMgr(EvveliaMainFrame mainFrame, EvveliaSerivceManager evveliaSrvMgr, string ecrIdentName)
         {
-            _ecrIndentName = ecrIndentName;
+            _ecrIdentName = ecrIdentName;
             _evveliaMainFrame = mainFrame;
             _evveliaSrvMgr = evveliaSrvMgr;
             _registHistoryFile = new RegistHistoryFile();
@@ -254,7 +254,7 @@ namespace DORDARIO.ECR.ValdeMex
                         while (true)
                         {
                             // 登録データ作成
-                            RegistDataProduce prdProd = new RegistDataProduce(fileRegistName, registInfo, _ecrIndentName);
+                            RegistDataProduce prdProd = new RegistDataProduce(fileRegistName, registInfo, _ecrIdentName);
                             if (!File.Exists(prdProd.Z002FileName))
                             {
                                 registInfo.sendResult = EvveliaResourceMgr.NotFoundZ002; // Z002 ファイルが存在しない

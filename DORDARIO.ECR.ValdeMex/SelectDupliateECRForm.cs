@@ -21,7 +21,7 @@ namespace DORDARIO.ECR.ValdeMex
         private void SelectDupliateECRForm_Load(object sender, EventArgs e)
         {
             string separateSign = EvveliaResourceMgr.GetResString("SeparateSign");
-            int selectEcrNo = RegisterInfomation.GetECRNoOfECRType(this.ecrInfoList[0].machineIndentName);
+            int selectEcrNo = RegisterInfomation.GetECRNoOfECRType(this.ecrInfoList[0].machineIdentName);
             this.listBoxECR.SelectedIndex = -1;
             foreach (EvveliaMainFrame.ECRInfo info in this.ecrInfoList)
             {
@@ -41,7 +41,7 @@ namespace DORDARIO.ECR.ValdeMex
         private void buttonOK_Click(object sender, EventArgs e)
         {
             this.selectEcrInfo = this.ecrInfoList[this.listBoxECR.SelectedIndex];
-            RegisterInfomation.SetECRNoOfECRType(this.selectEcrInfo.machineIndentName, this.selectEcrInfo.storeNo);
+            RegisterInfomation.SetECRNoOfECRType(this.selectEcrInfo.machineIdentName, this.selectEcrInfo.storeNo);
             this.DialogResult = DialogResult.OK;
         }
     }

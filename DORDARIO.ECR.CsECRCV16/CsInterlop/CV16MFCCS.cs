@@ -52,14 +52,14 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
         public static extern bool AddNewMachineStoreInfo(Int32 nMachineCode);
 		[DllImport("CV16ST.dll", CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
         public static extern bool IsMacthMachineOfPGM(Int32 nStoreNo, 
-			[MarshalAs(UnmanagedType.LPStr)]String lpszIndentName, [MarshalAs(UnmanagedType.LPStr)]String lpszPgmPath);
+			[MarshalAs(UnmanagedType.LPStr)]String lpszIdentName, [MarshalAs(UnmanagedType.LPStr)]String lpszPgmPath);
 		[DllImport("CV16ST.dll", CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
         public static extern Int32 GetMachineCodeNo([MarshalAs(UnmanagedType.LPStr)]String lpszPgmPath);
 		[DllImport("CV16ST.dll", CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
         public static extern bool GetSDCardXZFolderPath([MarshalAs(UnmanagedType.LPStr)]String lpszDriveLetter,
 			StringBuilder lpszXZPath,Int32 nCount,Int32 nStoreNo);
 		[DllImport("CV16ST.dll", CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
-        public static extern bool GetXZSDFolderPathFromSDCard([MarshalAs(UnmanagedType.LPStr)] String lpszIndentName,
+        public static extern bool GetXZSDFolderPathFromSDCard([MarshalAs(UnmanagedType.LPStr)] String lpszIdentName,
 			[MarshalAs(UnmanagedType.LPStr)] String lpszDriveLetter,
 			StringBuilder lpszXZPath,
 			StringBuilder lpszAutoPgmPath);
@@ -75,7 +75,7 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
 			ref Int32 nIndex,
 			ref Int32 nStoreNo,
 			ref Int32 nMachineType,
-			StringBuilder lpszIndentName,
+			StringBuilder lpszIdentName,
 			StringBuilder lpszViewName,
 			StringBuilder lpszStoreName);
 		[DllImport("CV16ST.dll", CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
@@ -114,7 +114,7 @@ namespace DORDARIO.ECR.CsECRCV16.CsInterlop
         public static extern Int32 GetRegisterInfoCount();
 		[DllImport("CV16ST.dll", CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
         public static extern void GetRegisterInfoFromIndex(Int32 nIndex,
-			ref Int32 nMachineType, StringBuilder lpszIndentName, StringBuilder lpszViewName,ref Int32 nMachineCode);
+			ref Int32 nMachineType, StringBuilder lpszIdentName, StringBuilder lpszViewName,ref Int32 nMachineCode);
 
 		[DllImport("CV16ST.dll", CharSet =CharSet.Ansi, CallingConvention =CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
         public static extern void ShowErrorMessageBox(IntPtr hParentWnd, Int32 nDmyNo, [MarshalAs(UnmanagedType.LPStr)]String lpszDmyText);
