@@ -345,15 +345,15 @@ namespace DORDARIO.ECR.ValdeMex
                 throw webEx;
 			}
 
-			RequestLoginResult res2;
+			RequestLoginResult loginResult;
 			try
 			{
 				using (HttpWebResponse webResponse = (HttpWebResponse) httpWebRequest.GetResponse())
-				using (Stream reqStream = webResponse.GetResponseStream())
+				using (Stream resStream = webResponse.GetResponseStream())
 				{
-					DataContractJsonSerializer reqJson = new DataContractJsonSerializer(typeof(RequestLoginResult));
-					res2 = (RequestLoginResult) reqJson.ReadObject(reqStream);
-					this._webApiErrCode = res2.ErrorCode;
+					DataContractJsonSerializer resJson = new DataContractJsonSerializer(typeof(RequestLoginResult));
+					loginResult = (RequestLoginResult) resJson.ReadObject(resStream);
+					this._webApiErrCode = loginResult.ErrorCode;
 					//読み終わったらdisposeメソッド呼び出し
 				}
 			}
@@ -463,15 +463,15 @@ namespace DORDARIO.ECR.ValdeMex
                 throw webEx;
 			}
 
-			RequestLogoutResult res2;
+			RequestLogoutResult logoutResult;
 			try
 			{
 				using (HttpWebResponse webResponse = (HttpWebResponse) httpWebRequest.GetResponse())
-				using (Stream reqStream = webResponse.GetResponseStream())
+				using (Stream resStream = webResponse.GetResponseStream())
 				{
-					DataContractJsonSerializer reqJson = new DataContractJsonSerializer(typeof(RequestLogoutResult));
-					res2 = (RequestLogoutResult) reqJson.ReadObject(reqStream);
-					this._webApiErrCode = res2.ErrorCode;
+					DataContractJsonSerializer resJson = new DataContractJsonSerializer(typeof(RequestLogoutResult));
+					logoutResult = (RequestLogoutResult) resJson.ReadObject(resStream);
+					this._webApiErrCode = logoutResult.ErrorCode;
 				}
 			}
 			catch (WebException webEx)
@@ -554,11 +554,11 @@ namespace DORDARIO.ECR.ValdeMex
 			try
 			{
 				using (HttpWebResponse webResponse = (HttpWebResponse) httpWebRequest.GetResponse())
-				using (Stream reqStream = webResponse.GetResponseStream())
+				using (Stream resStream = webResponse.GetResponseStream())
 				{
-					DataContractJsonSerializer reqJson =
+					DataContractJsonSerializer resJson =
 						new DataContractJsonSerializer(typeof(RequestRegistSalesDataResult));
-					res = (RequestRegistSalesDataResult) reqJson.ReadObject(reqStream);
+					res = (RequestRegistSalesDataResult) resJson.ReadObject(resStream);
 				}
 			}
 			catch (WebException webEx)

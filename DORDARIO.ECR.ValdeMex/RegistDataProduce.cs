@@ -301,7 +301,7 @@ namespace DORDARIO.ECR.ValdeMex
             }
         }
 
-        private void getCashReceiptPayment(string _MachineType)
+        private void getCashReceiptPayment(string machineType)
         {
             _CashReceipt = 0;
             _CashPayment = 0;

@@ -66,8 +66,8 @@ namespace DORDARIO.ECR.ValdeMex
             CV16MFCCS.GetXZReportPath(xzReportPath, CV16MFCCS.MAX_PATH);
             string folderXZ = xzReportPath.ToString();
 
-            DirectoryInfo subFolder = new DirectoryInfo(folderXZ);
-            DirectoryInfo[] subFolders = subFolder.GetDirectories();
+            DirectoryInfo xzFolder = new DirectoryInfo(folderXZ);
+            DirectoryInfo[] subFolders = xzFolder.GetDirectories();
             int yearVal;
             foreach (var year in subFolders)
             {
@@ -254,8 +254,8 @@ namespace DORDARIO.ECR.ValdeMex
                         while (true)
                         {
                             // 登録データ作成
-                            RegistDataProduce prdProd = new RegistDataProduce(fileRegistName, registInfo, _ecrIdentName);
-                            if (!File.Exists(prdProd.Z002FileName))
+                            RegistDataProduce dataProduce = new RegistDataProduce(fileRegistName, registInfo, _ecrIdentName);
+                            if (!File.Exists(dataProduce.Z002FileName))
                             {
                                 registInfo.sendResult = EvveliaResourceMgr.NotFoundZ002; // Z002 ファイルが存在しない
                                 registInfo.sendSubResult = 0;
@@ -267,16 +267,16 @@ namespace DORDARIO.ECR.ValdeMex
                                 _registHistoryFile.WriteHistoryFile(yearText, monthText, registInfo);
                                 return;
                             }
-                            prdProd.driveLetter = driveLetter;
-                            prdProd.dwTaxRate1 = dwTaxRate1;
-                            prdProd.dwTaxRate2 = dwTaxRate2;
-                            prdProd.dwTaxRate3 = dwTaxRate3;
-                            prdProd.dwTaxRate4 = dwTaxRate4;
-                            prdProd.dwTaxType1 = dwTaxType1;
-                            prdProd.dwTaxType2 = dwTaxType2;
-                            prdProd.dwTaxType3 = dwTaxType3;
-                            prdProd.dwTaxType4 = dwTaxType4;
-                            string jsonZ002 = prdProd.GetJsonPayLoadData();
+                            dataProduce.driveLetter = driveLetter;
+                            dataProduce.dwTaxRate1 = dwTaxRate1;
+                            dataProduce.dwTaxRate2 = dwTaxRate2;
+                            dataProduce.dwTaxRate3 = dwTaxRate3;
+                            dataProduce.dwTaxRate4 = dwTaxRate4;
+                            dataProduce.dwTaxType1 = dwTaxType1;
+                            dataProduce.dwTaxType2 = dwTaxType2;
+                            dataProduce.dwTaxType3 = dwTaxType3;
+                            dataProduce.dwTaxType4 = dwTaxType4;
+                            string jsonZ002 = dataProduce.GetJsonPayLoadData();
                             // 登録データ送信
                             int resultSendEx = 0;
                             int result = _evveliaSrvMgr.SendDataEvveliaService(jsonZ002, out resultSendEx);
