@@ -423,8 +423,8 @@ namespace DORDARIO.ECR.ValdeMex
             StringBuilder valueBuffer = new StringBuilder(sizeBuffer);
             UInt32 ret = 0;
 
-            // The entry is read from iniFile. A missing entry yields defaultString, which then goes through decryption
-            // like stored text.
+            // The entry is read from iniFile. A missing entry yields defaultString, which then goes
+            // through decryption like stored text.
             ret = GetPrivateProfileString(
                 sectionName, keyName, defaultString, valueBuffer, (uint)(valueBuffer.Capacity), iniFile);
 
