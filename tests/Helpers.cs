@@ -93,13 +93,13 @@ static class TestEnv
         return timer;
     }
 
-    /// <summary>Closes each message box that the program shows with MessageBox.Show, from any thread.</summary>
+    /// <summary>Closes each message box that the program shows with MessageBox.Show, from any thread, once its window exists.</summary>
     public static IDisposable CloseMessageBoxes(Action closed)
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm"))
+            foreach (Form box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Visible && f.IsHandleCreated && f.GetType().Name == "MessageBoxForm"))
             {
                 box.Invoke((Action)box.Hide);
                 box.Invoke((Action)box.Close);
